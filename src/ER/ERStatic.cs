@@ -1,0 +1,8 @@
+namespace ERConstructor.ER
+{
+    public static class ERStatic
+
+    {
+        public static string[] databaseEngines = new string[] { "Access" };
+    }
+}

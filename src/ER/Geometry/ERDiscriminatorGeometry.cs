@@ -1,0 +1,8 @@
+namespace ERConstructor.ER.Geometry
+{
+    public class ERDiscriminatorGeometry : GenericGeometry
+    {
+        public ERDiscriminatorGeometry()
+        { }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ERConstructor.ER.Geometry
+{
+    public class ERSubtypeGeometry : GenericGeometry
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace ERConstructor.ER.Logic
+{
+    public enum ERCategoryHierarchy
+    {
+        Exclusive = 0,
+        Inclusive
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace ERConstructor.ER.Logic.Layers.Physical.Attribute
+{
+    [DatabaseDriver("Access")]
+    public class PhysicalAccessAttribute : GenericPhysicalAttribute
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ERConstructor.ER.Logic.Layers.Physical.Attribute
+{
+    public class PhysicalAttributesDictionary : GenericPhysicalElementsDictionary<GenericPhysicalAttribute>
+    {
+    }
+}

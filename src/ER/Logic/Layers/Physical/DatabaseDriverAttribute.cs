@@ -1,0 +1,14 @@
+using System;
+
+namespace ERConstructor.ER.Logic.Layers.Physical
+{
+	public class DatabaseDriverAttribute : Attribute
+	{
+		public string DatabaseDriver = "";
+
+		public DatabaseDriverAttribute(string databaseDriver)
+		{
+			this.DatabaseDriver = databaseDriver;
+		}
+	}
+}

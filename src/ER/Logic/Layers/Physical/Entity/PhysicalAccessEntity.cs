@@ -1,0 +1,7 @@
+namespace ERConstructor.ER.Logic.Layers.Physical.Entity
+{
+    [DatabaseDriver("Access")]
+    public class PhysicalAccessEntity : GenericPhysicalEntity
+    {
+    }
+}

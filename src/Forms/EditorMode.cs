@@ -1,0 +1,14 @@
+namespace ERConstructor.Forms
+{
+    /// <summary>
+    /// Contains editor mode types.
+    /// </summary>
+    public enum EditorMode
+    {
+        ArrowMode = 0,
+        DraggingMode,
+        ResizingMode,
+        DrawingMode,
+        SelectionMode
+    }
+}

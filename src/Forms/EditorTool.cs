@@ -1,0 +1,10 @@
+namespace ERConstructor.Forms
+{
+    public enum EditorTool
+    {
+        ArrowTool = 0,
+        EntityTool,
+        DiscriminatorTool,
+        RelationshipTool,
+    }
+}

@@ -1,0 +1,14 @@
+namespace ERConstructor.Geometry
+{
+    /// <summary>
+    /// Enumeration denotes direction
+    /// </summary>
+    public enum Direction
+    {
+        None = 0,
+        Left,
+        Top,
+        Right,
+        Bottom
+    }
+}

@@ -1,0 +1,9 @@
+namespace ERConstructor.Geometry
+{
+    public enum NeibourType
+    {
+        NeibourNone = 0,
+        NeibourHorizontal,
+        NeibourVertical
+    }
+}
