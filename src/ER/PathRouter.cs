@@ -311,7 +311,7 @@ namespace ERConstructor.ER
                 {
                     NeibourType neibourType = rects.GetNeighbourType(rects[rIdx], rects[i]);
 
-                    if (neibourType != NeibourType.NotNeibour)
+                    if (neibourType != NeibourType.NeibourNone)
                     {
                         int c = rects.GetNeibourMiddleLine(neibourType, rects[rIdx], rects[i]);
                         if (neibourType == NeibourType.NeibourHorizontal)

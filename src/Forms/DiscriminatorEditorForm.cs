@@ -126,8 +126,8 @@ namespace ERConstructor.Forms
 		{
 			foreach (int i in clbAttributes.CheckedIndices)
 			{
-				discriminator.categorizingAttributeID = discriminator.ParentEntity.AttributeList[i].ID;
-				discriminator.Logical.Name = discriminator.ParentEntity.AttributeList[i].Logical.Name;
+				discriminator.categorizingAttributeID = discriminator.ParentEntity.SliceAttributeList(true)[i].ID;
+				discriminator.Logical.Name = discriminator.ParentEntity.SliceAttributeList(true)[i].Logical.Name;
 			}
 		}
 	}

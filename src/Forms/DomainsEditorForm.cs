@@ -774,7 +774,9 @@ namespace ERConstructor.Forms
         {
             Cursor = Cursors.WaitCursor;
 
-            domainList = XmlSerializerEx.DeserializeFromFile<ERDomainList>(Path.GetDirectoryName(Application.ExecutablePath) + "\\data\\types\\default-domains.xml");
+            domainList.Clear();
+            foreach (ERDomainLogic domain in XmlSerializerEx.DeserializeFromFile<ERDomainList>(Path.GetDirectoryName(Application.ExecutablePath) + "\\data\\types\\default-domains.xml"))
+                domainList.Add(domain);
             UpdateDomainList();
 
             Cursor = Cursors.Default;

@@ -7,7 +7,6 @@ using System.Drawing;
 using ERConstructor.ER.Logic;
 using System.Collections.Generic;
 using ERConstructor.ER.Geometry.Consts;
-using ERConstructor.ER.Geometry.Painters;
 
 namespace ERConstructor.ER.Geometry
 {

@@ -10,7 +10,6 @@ using ERConstructor.Geometry;
 using ERConstructor.ER.Logic;
 using ERConstructor.ER.Logic.Layers;
 using ERConstructor.ER.Logic.Layers.Physical;
-using ERConstructor.ER.Logic.Layers.Physical.Database;
 
 namespace ERConstructor.ER.Geometry
 {

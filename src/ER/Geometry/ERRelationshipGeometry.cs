@@ -9,6 +9,8 @@ using ERConstructor.ER.Logic;
 
 namespace ERConstructor.ER.Geometry
 {
+    using Geometry = ERConstructor.Geometry;
+
     [Serializable]
     public class ERRelationshipGeometry : GenericGeometry
     {

@@ -199,11 +199,11 @@ namespace ERConstructor.ER.Logic
             foreach (ERDiscriminatorLogic discriminator in ParentDiagram.DiscriminatorList)
             {
                 if (this.ID == discriminator.parentEntityID)
-                    discriminatorList.Add(discriminator);
+                    discriminatorList.AddNotOwnItem(discriminator);
                 foreach (ChildPartDiscriminator childPart in discriminator.childPartDiscriminatorList)
                 {
                     if (this.ID == childPart.ChildEntityID)
-                        discriminatorList.Add(discriminator);
+                        discriminatorList.AddNotOwnItem(discriminator);
                 }
             }
 

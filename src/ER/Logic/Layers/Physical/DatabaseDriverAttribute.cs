@@ -2,7 +2,7 @@ using System;
 
 namespace ERConstructor.ER.Logic.Layers.Physical
 {
-	public class DatabaseDriverAttribute : Attribute
+	public class DatabaseDriverAttribute : System.Attribute
 	{
 		public string DatabaseDriver = "";
 

@@ -5,9 +5,6 @@ using ERConstructor.ER.Geometry;
 using ERConstructor.ER.Logic;
 using ERConstructor.ER.Logic.Layers;
 using ERConstructor.ER.Logic.Layers.Physical;
-using ERConstructor.ER.Logic.Layers.Physical.Database;
-using ERConstructor.ER.Logic.Layers.Physical.Common;
-using ERConstructor.ER.Generators;
 using System.Xml.Serialization;
 
 namespace ERConstructor.ER.Logic.Layers.Physical

@@ -4,17 +4,9 @@ using System.Xml.Serialization;
 using ERConstructor.ER.Logic.Layers.Physical.Domain;
 using ERConstructor.ER.Logic.Layers.Physical.Datatype;
 using ERConstructor.ER.Logic.Layers.Physical.Attribute;
-using ERConstructor.Exporters.Languages;
-using ERConstructor.Exporters.Databases;
-using ERConstructor.Exporters.Databases.Oracle;
-using ERConstructor.Exporters.Databases.MSSQL;
 using ERConstructor.Utils;
 
 namespace ERConstructor.ER.Logic.Layers.Physical {
-    public interface IGenericPhysicalElementsDictionary {
-        ILogic Parent { get; set; }
-    }
-
     public class GenericPhysicalElementsDictionary<T> : DictionaryEx<string, T>, IGenericPhysicalElementsDictionary {
         // Hold all affected driver instances inside. Specify custom drivers in [DatabaseDriver] attribute
         public static List<Type> RegisteredElements; 
