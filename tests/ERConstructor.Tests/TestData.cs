@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -103,27 +104,28 @@ namespace ERConstructor.Tests
         }
 
         /// <summary>
-        /// Runs the action while a modal dialog of type T is open, then closes the dialog; the dialog if it opened
+        /// Runs the action and answers each dialog that it opens; the dialogs in the order they opened
         /// </summary>
-        public static T WhenShown<T>(Action open, Action<T> inDialog = null) where T : Form
+        public static List<Form> Answer(Action open, Func<Form, DialogResult> answer)
         {
-            T shown = null;
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            List<Form> answered = new List<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                shown = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (shown == null)
-                    return;
-                timer.Stop();
-                if (inDialog != null)
-                    inDialog(shown);
-                shown.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!before.Contains(form) && !answered.Contains(form) && form.Visible)
+                    {
+                        answered.Add(form);
+                        form.DialogResult = answer(form);
+                    }
+                }
             };
             timer.Start();
             open();
-            timer.Stop();
             timer.Dispose();
-            return shown;
+            return answered;
         }
     }
 }
