@@ -143,20 +143,63 @@ namespace ERConstructor.Tests
         }
 
         [Fact]
-        public void SettingsChangeTheDrawParameters()
+        public void OptionsChangeTheThemeAndTheDrawParameters()
         {
-            Settings.Default.antialiasingMode = 0;
-            Settings.Default.textQuality = 0;
+            OptionsForm options = new OptionsForm(form);
+            options.Show();
+            TrackBar antialiasing = TestData.Get<TrackBar>(options, "tbAntialiasing");
+            TrackBar textQuality = TestData.Get<TrackBar>(options, "tbTextQuality");
+            antialiasing.Value = 0;
+            TestData.Raise(antialiasing, "OnScroll", EventArgs.Empty);
+            textQuality.Value = 0;
+            TestData.Raise(textQuality, "OnScroll", EventArgs.Empty);
             GeometryDrawParams low = TestData.Get<GeometryDrawParams>(form, "DrawParams");
-            Settings.Default.antialiasingMode = 2;
-            Settings.Default.textQuality = 4;
+            antialiasing.Value = 2;
+            TestData.Raise(antialiasing, "OnScroll", EventArgs.Empty);
+            textQuality.Value = 4;
+            TestData.Raise(textQuality, "OnScroll", EventArgs.Empty);
             GeometryDrawParams high = TestData.Get<GeometryDrawParams>(form, "DrawParams");
-            Settings.Default.Reset();
+            Color black = form.BackColor;
+            ComboBox theme = TestData.Get<ComboBox>(options, "cmbTheme");
+            theme.SelectedIndex = 0;
+            TestData.Raise(theme, "OnSelectionChangeCommitted", EventArgs.Empty);
+            options.Close();
 
             Assert.Equal(SmoothingMode.None, low.SmoothingMode);
             Assert.Equal(TextRenderingHint.SingleBitPerPixelGridFit, low.TextRenderingMode);
             Assert.Equal(SmoothingMode.HighQuality, high.SmoothingMode);
             Assert.Equal(TextRenderingHint.ClearTypeGridFit, high.TextRenderingMode);
+            Assert.Equal(ComponentFactory.Krypton.Toolkit.PaletteModeManager.Office2007Blue, Settings.Default.appTheme);
+            Assert.NotEqual(black, form.BackColor);
+            Settings.Default.Reset();
+            form.UpdateTheme();
+        }
+
+        [Fact]
+        public void DoubleClickOpensTheEditorOfWhatIsThere()
+        {
+            EREntityLogic parent = Entity("Parent", 40, 40, "Id");
+            EREntityLogic child = Entity("Child", 400, 300);
+            ERRelationshipLogic relationship = TestData.AddRelationship(parent, child);
+            using (Graphics g = canvas.CreateGraphics())
+                parent.Geometry.RearrangeRelationships(g);
+            var nodes = relationship.Geometry.Nodes;
+            Point onRelationship = new Point((nodes[1].X + nodes[2].X) / 2, (nodes[1].Y + nodes[2].Y) / 2);
+
+            Func<Point, Form> doubleClick = point => TestData.Answer(() => Mouse("OnMouseDoubleClick", point, 2), dialog =>
+            {
+                EntityEditorForm editor = dialog as EntityEditorForm;
+                if (editor != null)
+                    TestData.Get<TextBox>(editor, "tbEntityName").Text = "Родительская сущность с длинным именем";
+                return DialogResult.Cancel;
+            }).Single();
+
+            Assert.IsType<RelationshipEditorForm>(doubleClick(onRelationship));
+            Assert.IsType<EntityEditorForm>(doubleClick(new Point(45, 45)));
+            Assert.IsType<DiagramEditorForm>(doubleClick(new Point(900, 700)));
+            // the wider entity gets its relationships routed anew
+            using (Graphics g = canvas.CreateGraphics())
+                Assert.Equal(parent.Geometry.GetMiddlePoint(g), (Point)relationship.Geometry.Nodes[0]);
         }
 
         [Fact]

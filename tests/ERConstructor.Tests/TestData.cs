@@ -94,7 +94,7 @@ namespace ERConstructor.Tests
         /// </summary>
         public static void Raise(Control control, string onMethod, EventArgs e)
         {
-            typeof(Control).GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         public static void Click(ToolStripItem item)
