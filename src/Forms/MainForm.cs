@@ -128,12 +128,12 @@ namespace ERConstructor.Forms
         }
 
         /// <summary>
-        /// Верхняя из сущностей в точке
+        /// Верхняя из найденных сущностей
         /// </summary>
-        private EREntityLogic GetEntityAt(Point point)
+        private static EREntityLogic GetEntity(List<IGeometry> geometries)
         {
             EREntityLogic result = null;
-            foreach (IGeometry geometry in GetElementsAt(point))
+            foreach (IGeometry geometry in geometries)
             {
                 if (geometry is EREntityGeometry)
                     result = ((EREntityGeometry)geometry).Logic;
@@ -141,9 +141,9 @@ namespace ERConstructor.Forms
             return result;
         }
 
-        private ERRelationshipLogic GetRelationshipAt(Point point)
+        private static ERRelationshipLogic GetRelationship(List<IGeometry> geometries)
         {
-            foreach (IGeometry geometry in GetElementsAt(point))
+            foreach (IGeometry geometry in geometries)
             {
                 if (geometry is ERRelationshipGeometry)
                     return ((ERRelationshipGeometry)geometry).Logic;
@@ -320,7 +320,7 @@ namespace ERConstructor.Forms
 
                 case EditorTool.RelationshipTool:
                 case EditorTool.DiscriminatorTool:
-                    pressedEntity = GetEntityAt(pressPoint);
+                    pressedEntity = GetEntity(GetElementsAt(pressPoint));
                     if (pressedEntity != null && !pressedEntity.IsDiscriminator())
                         mode = EditorMode.DrawingMode;
                     break;
@@ -331,8 +331,8 @@ namespace ERConstructor.Forms
                     foreach (IGeometry geometry in geometries)
                         geometry.Selected = true;
 
-                    pressedEntity = GetEntityAt(pressPoint);
-                    pressedRelationship = GetRelationshipAt(pressPoint);
+                    pressedEntity = GetEntity(geometries);
+                    pressedRelationship = GetRelationship(geometries);
                     if (pressedEntity != null)
                     {
                         pressedEntityPosition = pressedEntity.Geometry.Position;
@@ -398,7 +398,7 @@ namespace ERConstructor.Forms
             switch (mode)
             {
                 case EditorMode.DrawingMode:
-                    EREntityLogic target = GetEntityAt(currentPoint);
+                    EREntityLogic target = GetEntity(GetElementsAt(currentPoint));
                     if (target != null && !target.IsDiscriminator())
                     {
                         if (tool == EditorTool.RelationshipTool)
@@ -431,9 +431,9 @@ namespace ERConstructor.Forms
         {
             if (tool != EditorTool.ArrowTool || e.Button != MouseButtons.Left)
                 return;
-            Point point = ToDiagram(e.Location);
-            EREntityLogic entity = GetEntityAt(point);
-            ERRelationshipLogic relationship = GetRelationshipAt(point);
+            List<IGeometry> geometries = GetElementsAt(ToDiagram(e.Location));
+            EREntityLogic entity = GetEntity(geometries);
+            ERRelationshipLogic relationship = GetRelationship(geometries);
 
             Form editor;
             if (entity != null && entity.IsDiscriminator())
