@@ -92,6 +92,21 @@ namespace ERConstructor.Tests
             Assert.True(TestData.Get<ToolStripButton>(form, "btnArrowTool").Checked);
         }
 
+        private ERRelationshipLogic RoutedRelationship(EREntityLogic parent, EREntityLogic child)
+        {
+            ERRelationshipLogic relationship = TestData.AddRelationship(parent, child);
+            using (Graphics g = canvas.CreateGraphics())
+                parent.Geometry.RearrangeRelationships(g);
+            return relationship;
+        }
+
+        // the middle of the relationship's second segment, which hit-testing covers
+        private static Point OnRelationship(ERRelationshipLogic relationship)
+        {
+            var nodes = relationship.Geometry.Nodes;
+            return new Point((nodes[1].X + nodes[2].X) / 2, (nodes[1].Y + nodes[2].Y) / 2);
+        }
+
         // the file dialog's own Open or Save button
         private static DialogResult PressOk(Form dialog)
         {
@@ -180,11 +195,8 @@ namespace ERConstructor.Tests
         {
             EREntityLogic parent = Entity("Parent", 40, 40, "Id");
             EREntityLogic child = Entity("Child", 400, 300);
-            ERRelationshipLogic relationship = TestData.AddRelationship(parent, child);
-            using (Graphics g = canvas.CreateGraphics())
-                parent.Geometry.RearrangeRelationships(g);
-            var nodes = relationship.Geometry.Nodes;
-            Point onRelationship = new Point((nodes[1].X + nodes[2].X) / 2, (nodes[1].Y + nodes[2].Y) / 2);
+            ERRelationshipLogic relationship = RoutedRelationship(parent, child);
+            Point onRelationship = OnRelationship(relationship);
 
             Func<Point, Form> doubleClick = point => TestData.Answer(() => Mouse("OnMouseDoubleClick", point, 2), dialog =>
             {
@@ -288,9 +300,7 @@ namespace ERConstructor.Tests
         public void DraggedSegmentMovesAcrossItsDirection()
         {
             EREntityLogic parent = Entity("Parent", 40, 40, "Id");
-            ERRelationshipLogic relationship = TestData.AddRelationship(parent, Entity("Child", 400, 300));
-            using (Graphics g = canvas.CreateGraphics())
-                parent.Geometry.RearrangeRelationships(g);
+            ERRelationshipLogic relationship = RoutedRelationship(parent, Entity("Child", 400, 300));
             var nodes = relationship.Geometry.Nodes;
             int edge = Enumerable.Range(1, nodes.Count - 3).First(i => nodes[i].X == nodes[i + 1].X);
             Point middle = new Point(nodes[edge].X, (nodes[edge].Y + nodes[edge + 1].Y) / 2);
@@ -318,12 +328,9 @@ namespace ERConstructor.Tests
         {
             EREntityLogic parent = Entity("Parent", 40, 40, "Id");
             EREntityLogic child = Entity("Child", 400, 300);
-            ERRelationshipLogic relationship = TestData.AddRelationship(parent, child);
-            using (Graphics g = canvas.CreateGraphics())
-                parent.Geometry.RearrangeRelationships(g);
-            var nodes = relationship.Geometry.Nodes;
+            ERRelationshipLogic relationship = RoutedRelationship(parent, child);
 
-            Press(new Point((nodes[1].X + nodes[2].X) / 2, (nodes[1].Y + nodes[2].Y) / 2));
+            Press(OnRelationship(relationship));
             Assert.True(relationship.Geometry.Selected);
             Click("mnuDelete");
 
