@@ -188,9 +188,10 @@ namespace ERConstructor.Forms
         }
 
         /// <summary>
-        /// Добавляет подтип в категорию супертипа; категория с сущностью-дискриминатором создаётся при первом подтипе
+        /// Добавляет подтип в категорию супертипа; категория с сущностью-дискриминатором создаётся при первом подтипе.
+        /// Возвращает сущность-дискриминатор: её связи - все связи категории
         /// </summary>
-        private void AddCategory(EREntityLogic supertype, EREntityLogic subtype)
+        private EREntityLogic AddCategory(EREntityLogic supertype, EREntityLogic subtype)
         {
             ERDiscriminatorLogic discriminator = diagram.DiscriminatorList.Find(d => d.parentEntityID == supertype.ID);
             if (discriminator == null)
@@ -212,6 +213,7 @@ namespace ERConstructor.Forms
             }
             ERRelationshipLogic childRelationship = AddRelationship(discriminator.DiscriminatorEntity, subtype);
             discriminator.childPartDiscriminatorList.Add(new ChildPartDiscriminator(subtype, childRelationship));
+            return discriminator.DiscriminatorEntity;
         }
 
         private void DeleteRelationship(ERRelationshipLogic relationship)
@@ -401,12 +403,13 @@ namespace ERConstructor.Forms
                     EREntityLogic target = GetEntity(GetElementsAt(currentPoint));
                     if (target != null && !target.IsDiscriminator())
                     {
+                        EREntityLogic routed = pressedEntity;
                         if (tool == EditorTool.RelationshipTool)
                             AddRelationship(pressedEntity, target);
                         else if (target != pressedEntity)
-                            AddCategory(pressedEntity, target);
+                            routed = AddCategory(pressedEntity, target);
                         using (Graphics g = panMain.CreateGraphics())
-                            pressedEntity.Geometry.RearrangeRelationships(g);
+                            routed.Geometry.RearrangeRelationships(g);
                     }
                     SetTool(EditorTool.ArrowTool);
                     break;

@@ -272,6 +272,8 @@ namespace ERConstructor.Tests
             Assert.True(discriminator.DiscriminatorEntity.IsDiscriminator());
             Assert.Equal(new[] { first.ID, second.ID }, discriminator.childPartDiscriminatorList.Select(p => p.ChildEntityID));
             Assert.Equal(3, Diagram.RelationshipList.Count);
+            using (Graphics g = canvas.CreateGraphics())
+                Assert.Equal(second.Geometry.GetMiddlePoint(g), (Point)Diagram.RelationshipList.Last().Geometry.Nodes.Last());
             Assert.Equal("Id", second.AttributeList.Single().Logical.Name);
             Assert.Contains("ALTER TABLE [Worker]\n    ADD CONSTRAINT [Worker_Person_FK_Rule]\n    FOREIGN KEY ([Id])\n    REFERENCES [Person];",
                 AccessSqlExporter.Export(Diagram).Replace("\r\n", "\n"));
