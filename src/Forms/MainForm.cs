@@ -583,28 +583,27 @@ namespace ERConstructor.Forms
             SetFontStyle(FontStyle.Underline);
         }
 
-        private void btnTextColor_Click(object sender, EventArgs e)
+        private void SetColor(Action<GenericGeometry, Color> setColor)
         {
             if (colorDialog.ShowDialog() == DialogResult.OK)
                 foreach (GenericGeometry element in GetSelectedElements())
-                    element.FontColor = colorDialog.Color;
+                    setColor(element, colorDialog.Color);
             panMain.Invalidate();
+        }
+
+        private void btnTextColor_Click(object sender, EventArgs e)
+        {
+            SetColor((element, color) => element.FontColor = color);
         }
 
         private void btnPenColor_Click(object sender, EventArgs e)
         {
-            if (colorDialog.ShowDialog() == DialogResult.OK)
-                foreach (GenericGeometry element in GetSelectedElements())
-                    element.ForeColor = colorDialog.Color;
-            panMain.Invalidate();
+            SetColor((element, color) => element.ForeColor = color);
         }
 
         private void btnFillColor_Click(object sender, EventArgs e)
         {
-            if (colorDialog.ShowDialog() == DialogResult.OK)
-                foreach (GenericGeometry element in GetSelectedElements())
-                    element.BackColor = colorDialog.Color;
-            panMain.Invalidate();
+            SetColor((element, color) => element.BackColor = color);
         }
 
         #endregion
