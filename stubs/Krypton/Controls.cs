@@ -202,6 +202,13 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonMaskedTextBox : MaskedTextBox
     {
+        // Krypton hands back the typed text without the prompt characters that Mono's MaskedTextBox shows while focused
+        public override string Text
+        {
+            get { var p = this.MaskedTextProvider; return p == null ? base.Text : p.ToString(false, true); }
+            set { base.Text = value; }
+        }
+
         public InputControlStyle InputControlStyle { get; set; }
         public PaletteMode PaletteMode { get; set; }
     }

@@ -54,6 +54,19 @@ namespace ERConstructor.Tests
                 defaultValue.Controls.OfType<Button>().Single().PerformClick();
                 Assert.False(domain.Logical.HasDefaultValue);
                 Assert.False(domain.Physical["Access"].HasDefaultValue);
+
+                // a datatype parameter typed into the focused "Пар. 1" box
+                TestData.Get<Button>(form, "btnAddDomain").PerformClick();
+                domain = diagram.DomainList[6];
+                TestData.Get<ComboBox>(form, "cbParentDomain").SelectedValue = "domain-string";
+                MaskedTextBox param1 = TestData.Get<MaskedTextBox>(form, "tbDatatypeParam1");
+                param1.Focus();
+                Assert.True(param1.Focused);
+                param1.Text = "";
+                foreach (char key in "120")
+                    TestData.Raise(param1, "OnKeyPress", new KeyPressEventArgs(key));
+                Assert.Equal(120, domain.Logical.DatatypeParam1);
+                Assert.Equal("VARCHAR(120)", domain.GetFullDatatypeDefinition("Logical"));
             }
         }
 
