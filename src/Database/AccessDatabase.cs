@@ -62,7 +62,7 @@ namespace ERConstructor.Database
 
 			string result = string.Format(@"Provider={0};Data Source=""{1}"";Mode={2};" +
 				@"Jet OLEDB:Engine Type={3};Jet OLEDB:Encrypt Database={4};User ID=""{5}"";",
-				Protocol, this.DbPath, (int)ConnectModeEnum.adModeShareExclusive,
+				Protocol, this.DbPath, DbShareModeEnumToString[(int)DbConnectInfo.ShareMode],
 				ProviderVersion, DbConnectInfo.DoEncryptDatabase, this.DbConnectInfo.UserName);
 
 			if (!string.IsNullOrEmpty(DbConnectInfo.UserPassword))

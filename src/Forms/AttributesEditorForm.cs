@@ -629,6 +629,7 @@ namespace ERConstructor.Forms {
 
 		private void cbLevel_SelectedValueChanged(object sender, EventArgs e) {
 			this.UpdateAttributesList();
+			this.UpdateDomainsList();
 			this.UpdateAttributeProperties();
 		}
 
@@ -706,7 +707,9 @@ namespace ERConstructor.Forms {
 		private void btnShowDomainsEditor_Click(object sender, EventArgs e) {
 			DomainsEditorForm form = new DomainsEditorForm(this.attributesList.Parent.ParentDiagram.DomainList);
 			form.ShowDialog();
+			form.Dispose();
 			this.UpdateDomainsList();
+			this.UpdateAttributeProperties();
 		}
 	}
 }

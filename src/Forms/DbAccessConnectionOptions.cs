@@ -123,6 +123,7 @@ namespace ERConstructor.Forms
                             {
                                 MessageBox.Show(db.ErrorMessage,
                                     "Ошибка!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                form.Dispose();
                                 return;
                             }
 

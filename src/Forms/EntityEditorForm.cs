@@ -357,6 +357,7 @@ namespace ERConstructor.Forms
         {
             AttributesEditorForm editor = new AttributesEditorForm(entity.AttributeList);
             editor.ShowDialog();
+            editor.Dispose();
         }
 
         private void tbComment_TextChanged(object sender, EventArgs e)

@@ -38,6 +38,10 @@ namespace ERConstructor.Forms
         private ERRelationshipLogic pressedRelationship;
         private int pressedEdge;
         private Orientation pressedEdgeOrientation;
+        // Курсоры инструментов
+        private readonly Cursor entityCursor = new Cursor(new MemoryStream(Resources.EntityCursor));
+        private readonly Cursor relationshipCursor = new Cursor(new MemoryStream(Resources.RelationshipCursor));
+        private readonly Cursor discriminatorCursor = new Cursor(new MemoryStream(Resources.DiscriminatorCursor));
 
         public MainForm()
         {
@@ -183,6 +187,7 @@ namespace ERConstructor.Forms
             diagram.RelationshipList.Add(relationship);
             relationship.ParentEntity = parent;
             relationship.ChildEntity = child;
+            relationship.IsIdentifying = parent != child; // связь сущности с собой - только неидентифицирующая
             relationship.MigrateFKOnCreatRelationship();
             return relationship;
         }
@@ -257,13 +262,13 @@ namespace ERConstructor.Forms
             switch (tool)
             {
                 case EditorTool.EntityTool:
-                    panMain.Cursor = new Cursor(new MemoryStream(Resources.EntityCursor));
+                    panMain.Cursor = entityCursor;
                     break;
                 case EditorTool.RelationshipTool:
-                    panMain.Cursor = new Cursor(new MemoryStream(Resources.RelationshipCursor));
+                    panMain.Cursor = relationshipCursor;
                     break;
                 case EditorTool.DiscriminatorTool:
-                    panMain.Cursor = new Cursor(new MemoryStream(Resources.DiscriminatorCursor));
+                    panMain.Cursor = discriminatorCursor;
                     break;
                 default:
                     panMain.Cursor = Cursors.Default;

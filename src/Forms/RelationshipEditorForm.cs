@@ -40,7 +40,7 @@ namespace ERConstructor.Forms
         public KryptonComboBox[] riCombos;
         private void EnableRelationshipType(bool state)
         {
-            rbIdentifying.Enabled = state;
+            rbIdentifying.Enabled = state && !Object.ReferenceEquals(relationship.ParentEntity, relationship.ChildEntity);
             rbNonIdentifying.Enabled = state;
             if (!state)
             {

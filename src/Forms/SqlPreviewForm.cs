@@ -92,6 +92,7 @@ namespace ERConstructor.Forms
             Font font = new Font("Courier New", 11f, FontStyle.Regular);
             Font font2 = new Font("Courier New", 11f, FontStyle.Bold);
             Font font3 = new Font("Courier New", 11f, FontStyle.Italic);
+            this.Disposed += delegate { font.Dispose(); font2.Dispose(); font3.Dispose(); };
             this.txtScript.Dock = DockStyle.Fill;
             this.txtScript.Font = font;
             this.txtScript.Language = ScintillaEditor.GetStandardLanguage("Sql");

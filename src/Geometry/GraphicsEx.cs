@@ -43,6 +43,7 @@ namespace ERConstructor.Geometry
             Pen generalization = new Pen((Color)ForeColor, width);
             g.DrawArc(generalization, entityRectArc, 0, -180);
             g.DrawLine(generalization, entityRectArc.X, entityRectArc.Y + entityRectArc.Height / 2, entityRectArc.X + entityRectArc.Width, entityRectArc.Y + entityRectArc.Height / 2);
+            generalization.Dispose();
         }
 
         public static void DrawDiscriminatorIDEF1X(Graphics g, ColorEx ForeColor, Rectangle entityRect, Rectangle entityRectCircle, int width)
@@ -50,6 +51,7 @@ namespace ERConstructor.Geometry
             Pen generalization = new Pen((Color)ForeColor, width);
             g.DrawEllipse(generalization, entityRectCircle);
             g.DrawLine(generalization, entityRect.X, entityRect.Y + entityRect.Height, entityRect.X + entityRect.Width, entityRect.Y + entityRect.Height);
+            generalization.Dispose();
         }
     }
 }

@@ -14,12 +14,16 @@ namespace ERConstructor.Geometry
             byte[] lpbBuffer
             );
 
+        [DllImport("gdi32", EntryPoint = "DeleteEnhMetaFile")]
+        private static extern bool DeleteEnhMetaFile(IntPtr hemf);
+
         public static void SaveMetafileToFile(Metafile metafile, string fileName)
         {
             IntPtr hmf = metafile.GetHenhmetafile();
             int size = GetEnhMetaFileBits(hmf, 0, null);
             Byte[] buff = new byte[size];
             int results = GetEnhMetaFileBits(hmf, size, buff);
+            DeleteEnhMetaFile(hmf);
 
             if (results <= 0)
                 throw new SystemException("GetEnhMetaFileBits Failed");

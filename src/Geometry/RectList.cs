@@ -28,12 +28,12 @@ namespace ERConstructor.Geometry
 				return NeibourType.NeibourNone;
 			}
 			//无直接关系
-			if (!Range.InRange(rect1.Left, rect2.Left, rect1.Right) &&
-				!Range.InRange(rect1.Right, rect2.Left, rect1.Right) &&
+			if (!Range.InRange(rect1.Left, rect2.Left, rect2.Right) &&
+				!Range.InRange(rect1.Right, rect2.Left, rect2.Right) &&
 				!Range.InRange(rect2.Left, rect1.Left, rect1.Right) &&
 				!Range.InRange(rect2.Right, rect1.Left, rect1.Right) &&
-				!Range.InRange(rect1.Top, rect2.Top, rect1.Bottom) &&
-				!Range.InRange(rect1.Bottom, rect2.Top, rect1.Bottom) &&
+				!Range.InRange(rect1.Top, rect2.Top, rect2.Bottom) &&
+				!Range.InRange(rect1.Bottom, rect2.Top, rect2.Bottom) &&
 				!Range.InRange(rect2.Top, rect1.Top, rect1.Bottom) &&
 				!Range.InRange(rect2.Bottom, rect1.Top, rect1.Bottom))
 			{

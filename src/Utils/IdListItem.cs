@@ -7,7 +7,7 @@ namespace ERConstructor.Utils {
 
         private static string RandomHexString (int num) {
             string result = "";
-            for (int i = 0; i <= num; i++) {
+            for (int i = 0; i < num; i++) {
                 result += RandomEx.Instance ().Next (16).ToString ("x");
             }
             return result;

@@ -6,11 +6,6 @@ using System.Text.RegularExpressions;
 
 namespace ADODB
 {
-    public enum ConnectModeEnum
-    {
-        adModeShareExclusive = 12
-    }
-
     public class Connection
     {
         private string dataSource;

@@ -58,6 +58,10 @@ namespace ERConstructor.Tests
                 for (int i = 0; i < nodes.Count - 1; i++)
                     Assert.True(nodes[i].X == nodes[i + 1].X || nodes[i].Y == nodes[i + 1].Y);
             }
+            // a guide line runs between rectangles side by side, not between diagonal ones
+            RectList rects = new RectList();
+            Assert.Equal(NeibourType.NeibourHorizontal, rects.GetNeighbourType(new Rectangle(100, 0, 50, 50), new Rectangle(0, 20, 50, 50)));
+            Assert.Equal(NeibourType.NeibourNone, rects.GetNeighbourType(new Rectangle(100, 100, 50, 50), new Rectangle(0, 0, 50, 50)));
         }
 
         [Fact]

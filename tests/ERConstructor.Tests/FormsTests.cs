@@ -97,6 +97,14 @@ namespace ERConstructor.Tests
             Assert.False(relationship.IsIdentifying);
             Assert.False(child.AttributeList[0].IsPrimaryKey);
             Assert.True(child.AttributeList[0].IsForeignKey);
+
+            // a relationship of an entity with itself can not become identifying, whatever its cardinality
+            using (RelationshipEditorForm form = Show(new RelationshipEditorForm(TestData.AddRelationship(child, child))))
+            {
+                TestData.Get<RadioButton>(form, "rbCardinality1").Checked = true;
+                Assert.False(TestData.Get<RadioButton>(form, "rbIdentifying").Enabled);
+                Assert.True(TestData.Get<RadioButton>(form, "rbNonIdentifying").Enabled);
+            }
         }
 
         [Fact]

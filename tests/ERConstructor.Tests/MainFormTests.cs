@@ -254,6 +254,12 @@ namespace ERConstructor.Tests
             Click("btnRelationshipTool");
             Drag(new Point(45, 45), new Point(900, 700));
             Assert.Single(Diagram.RelationshipList);
+
+            // from an entity to itself: a recursive relationship, which is never identifying
+            Click("btnRelationshipTool");
+            Drag(new Point(45, 45), new Point(50, 50));
+            Assert.False(Diagram.RelationshipList.Last().IsIdentifying);
+            Assert.False(parent.AttributeList.Last().IsPrimaryKey);
         }
 
         [Fact]

@@ -69,6 +69,7 @@ namespace ERConstructor.ER.Geometry
                SolidBrush backBrush = new SolidBrush(this.BackColor);
 
                g.FillRectangle(backBrush, selfRect);
+               backBrush.Dispose();
            }
 
            if (Selected)
@@ -78,11 +79,13 @@ namespace ERConstructor.ER.Geometry
                {
                    System.Drawing.Brush shadeBrush = new SolidBrush(i == 0 ?  Consts.Colors.SHADE_COLOR_1 : Consts.Colors.SHADE_COLOR_2);
                    g.FillRectangle(shadeBrush, selfRect);
+                   shadeBrush.Dispose();
                }
            }
 
            SolidBrush fontBrush = new SolidBrush(FontColor);
            g.DrawString(this.GetAttributeFullText(), this.ElementFont, fontBrush, selfRect.Left, selfRect.Top);
+           fontBrush.Dispose();
        }
     }
 }

@@ -22,6 +22,7 @@ namespace ERConstructor.ER.Geometry
             set
             {
                 gridColor = value;
+                if (backgroundCache != null) backgroundCache.Dispose();
                 backgroundCache = null;
             }
         }
@@ -33,6 +34,7 @@ namespace ERConstructor.ER.Geometry
             set
             {
                 gridSize = value;
+                if (backgroundCache != null) backgroundCache.Dispose();
                 backgroundCache = null;
             }
         }
@@ -44,6 +46,7 @@ namespace ERConstructor.ER.Geometry
             set
             {
                 showGrid = value;
+                if (backgroundCache != null) backgroundCache.Dispose();
                 backgroundCache = null;
             }
         }
@@ -105,6 +108,7 @@ namespace ERConstructor.ER.Geometry
                         g.FillRectangle(bGrid, i * GridSize, j * GridSize, 1, 1);
                     }
                 }
+                bGrid.Dispose();
             }
             g.Dispose();
         }

@@ -174,6 +174,7 @@ namespace ERConstructor.ER.Geometry
                         {
                             g.FillRectangle(shadowBackBrush, shadow_rect);
                         }
+                        shadowBackBrush.Dispose();
                     }
                     SolidBrush b = new SolidBrush(BackColor);
                     
@@ -185,6 +186,7 @@ namespace ERConstructor.ER.Geometry
                     {
                         g.FillRectangle(b, frame);
                     }
+                    b.Dispose();
                 }
                 if (ForeColor != Color.Empty)
                 {
@@ -210,6 +212,7 @@ namespace ERConstructor.ER.Geometry
                     } 
                     
                     g.DrawLine(p, frame.Left, splitterLineY, frame.Right, splitterLineY);
+                    p.Dispose();
                 }
                 if (Selected)
                 {
@@ -222,11 +225,13 @@ namespace ERConstructor.ER.Geometry
                     {
                         g.DrawRectangle(p, frame);
                     }
+                    p.Dispose();
                 }
 
                 SolidBrush fontBrush = new SolidBrush(FontColor);
 
                 g.DrawString(Logic.Logical.Name, ElementFont, fontBrush, label.Left, label.Top);
+                fontBrush.Dispose();
 
                 foreach (ERAttributeLogic attrl in Logic.AttributeList)
                 {
@@ -255,9 +260,11 @@ namespace ERConstructor.ER.Geometry
                                 Rectangle shadow_rect = caption;
                                 shadow_rect.Offset(4, 4);
                                 g.FillPie(shadowBackBrush, shadow_rect, 0, -180);
+                                shadowBackBrush.Dispose();
                             }
                             SolidBrush b = new SolidBrush(BackColor);
                             g.FillPie(b, caption, 0, -180);
+                            b.Dispose();
                         }
                         if (ForeColor != Color.Empty)
                         {
@@ -266,10 +273,12 @@ namespace ERConstructor.ER.Geometry
                             // Draw crossed lines when category hierarchy is exclusive
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Exclusive)
                             {
-                                g.DrawLine(new Pen(ForeColor, 1), frame.X + frame.Width * 1f / 4f, frame.Y + frame.Height * 5f / 5f,
+                                Pen crossPen = new Pen(ForeColor, 1);
+                                g.DrawLine(crossPen, frame.X + frame.Width * 1f / 4f, frame.Y + frame.Height * 5f / 5f,
                                                                                                         frame.X + frame.Width * 3f / 4f, frame.Y + frame.Height * 1f / 5f);
-                                g.DrawLine(new Pen(ForeColor, 1), frame.X + frame.Width * 1f / 4f, frame.Y + frame.Height * 1f / 5f,
+                                g.DrawLine(crossPen, frame.X + frame.Width * 1f / 4f, frame.Y + frame.Height * 1f / 5f,
                                                                                      frame.X + frame.Width * 3f / 4f, frame.Y + frame.Height * 5f / 5f);  
+                                crossPen.Dispose();
                             }
                         }
                         if (Selected)
@@ -301,22 +310,26 @@ namespace ERConstructor.ER.Geometry
                                 Rectangle shadowCaption = caption;
                                 shadowCaption.Offset(4, 4);
                                 g.FillPie(shadowBackBrush, shadowCaption, 0, 360);
+                                shadowBackBrush.Dispose();
 
                                 Rectangle shadowFrame = frame;
                                 shadowFrame.Offset(4, 4);
 
                                 // Draw shadow
-                                g.DrawLine(new Pen(shadowColor, 1), shadowFrame.X, shadowFrame.Y + shadowFrame.Height,
+                                Pen shadowPen = new Pen(shadowColor, 1);
+                                g.DrawLine(shadowPen, shadowFrame.X, shadowFrame.Y + shadowFrame.Height,
                                                                 shadowFrame.X + shadowFrame.Width, shadowFrame.Y + shadowFrame.Height);
                                 // Draw Line for Inclusive Category Hierarchy
                                 if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                                 {
-                                    g.DrawLine(new Pen(shadowColor, 1), shadowFrame.X, shadowFrame.Y + (int)(shadowFrame.Height / 5 * 4),
+                                    g.DrawLine(shadowPen, shadowFrame.X, shadowFrame.Y + (int)(shadowFrame.Height / 5 * 4),
                                             shadowFrame.X + shadowFrame.Width, shadowFrame.Y + (int)(shadowFrame.Height / 5 * 4));
                                 }
+                                shadowPen.Dispose();
                             }
                             SolidBrush b = new SolidBrush(BackColor);
                             g.FillPie(b, caption, 0, 360);
+                            b.Dispose();
                         }
                         if (ForeColor != Color.Empty)
                         {
@@ -325,8 +338,10 @@ namespace ERConstructor.ER.Geometry
                             // Draw Line for Inclusive Category Hierarchy
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                             {
-                                g.DrawLine(new Pen(ForeColor, 1), frame.X, frame.Y + (int)(frame.Height / 5 * 4),
+                                Pen linePen = new Pen(ForeColor, 1);
+                                g.DrawLine(linePen, frame.X, frame.Y + (int)(frame.Height / 5 * 4),
                                                 frame.X + frame.Width, frame.Y + (int)(frame.Height / 5 * 4));
+                                linePen.Dispose();
                             }
                         }
                         if (Selected)
@@ -335,8 +350,10 @@ namespace ERConstructor.ER.Geometry
                             // Draw Line for Inclusive Category Hierarchy
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                             {
-                                g.DrawLine(new Pen(Color.FromArgb(80, 0, 0, 0), 3), frame.X, frame.Y + (int)(frame.Height / 5 * 4),
+                                Pen selectedPen = new Pen(Color.FromArgb(80, 0, 0, 0), 3);
+                                g.DrawLine(selectedPen, frame.X, frame.Y + (int)(frame.Height / 5 * 4),
                                                                         frame.X + frame.Width, frame.Y + (int)(frame.Height / 5 * 4));
+                                selectedPen.Dispose();
                             }
                         }
                         break;
@@ -345,9 +362,11 @@ namespace ERConstructor.ER.Geometry
                 if (discriminator_logic.categorizingAttributeID != "")
                 {
                     // Draw name of Categorizing Attribute above the Discriminator, right of its middle
+                    SolidBrush fontBrush = new SolidBrush(FontColor);
                     g.DrawString(discriminator_logic.ParentEntity.AttributeList.FindItemByID(discriminator_logic.categorizingAttributeID).Logical.Name, ElementFont,
-                        new SolidBrush(FontColor), x + 25 + g.MeasureString(" ", ElementFont).Width,
+                        fontBrush, x + 25 + g.MeasureString(" ", ElementFont).Width,
                         frame.Y - (g.MeasureString(discriminator_logic.ParentEntity.AttributeList.FindItemByID(discriminator_logic.categorizingAttributeID).Logical.Name, ElementFont).Height));
+                    fontBrush.Dispose();
                 }
             }
         }

@@ -414,7 +414,9 @@ namespace ERConstructor.ER.Geometry
                             Logic.Cardinality, Logic.AllowNulls && !Logic.IsIdentifying, true, Logic.ExactlyCardinalityValue);
                         break;
                 }
+                brush.Dispose();
             }
+            dotPen.Dispose();
 
             try
             {
@@ -422,6 +424,7 @@ namespace ERConstructor.ER.Geometry
                 {
                     Pen selectedPen = new Pen(Color.FromArgb(80, 0, 0, 0), 3.0f);
                     g.DrawLines(selectedPen, Visiblenodes);
+                    selectedPen.Dispose();
                 }
 
                 PointEx verbPhrasePosition = new PointEx(0, 0);
@@ -442,6 +445,7 @@ namespace ERConstructor.ER.Geometry
                     g.DrawString(Logic.VerbPhraseChildToParent, ElementFont, drawBrushP, verbPhrasePosition.X - g.MeasureString(Logic.VerbPhraseChildToParent, ElementFont).Width / 2
                         , verbPhrasePosition.Y);
                 }
+                drawBrushP.Dispose();
             }
             catch
             {
