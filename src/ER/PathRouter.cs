@@ -40,8 +40,8 @@ namespace ERConstructor.ER
                     int parentNode = this.GetNodeAt(point1);
                     int childNode = this.GetNodeAt(point2);
 
-                    System.Drawing.Point point1bottom = (System.Drawing.Point)this.NearPoint((PointEx)point1, Direction.Bottom);
-                    System.Drawing.Point point2right = (System.Drawing.Point)this.NearPoint((PointEx)point2, Direction.Right);
+                    System.Drawing.Point point1bottom = this.NearPoint(point1, Direction.Bottom);
+                    System.Drawing.Point point2right = this.NearPoint(point2, Direction.Right);
 
                     System.Drawing.Point[] points = new System.Drawing.Point[3];
 
@@ -55,19 +55,19 @@ namespace ERConstructor.ER
                             this.graph.NodesList.Add(points[i]);
                     }
 
-                    int node1ToBottomNear = this.GetNodeAt((System.Drawing.Point)point1bottom);
+                    int node1ToBottomNear = this.GetNodeAt(point1bottom);
 
                     int node2ToRigthNear = this.GetNodeAt(point2right);
 
                     return new PointExList()
                     {
-                        (PointEx)this.graph.NodesList[parentNode],
-                        (PointEx)this.graph.NodesList[node1ToBottomNear],
-                        (PointEx)points[0],
-                        (PointEx)points[1],
-                        (PointEx)points[2],
-                        (PointEx)this.graph.NodesList[node2ToRigthNear],
-                        (PointEx)this.graph.NodesList[childNode],
+                        this.graph.NodesList[parentNode],
+                        this.graph.NodesList[node1ToBottomNear],
+                        points[0],
+                        points[1],
+                        points[2],
+                        this.graph.NodesList[node2ToRigthNear],
+                        this.graph.NodesList[childNode],
                     };
                 }
             }
@@ -78,11 +78,11 @@ namespace ERConstructor.ER
 
                 if (childEntity.IsDiscriminator())
                 {
-                    PointEx nearPt2 = this.NearPoint((PointEx)pt2, Direction.Top);
+                    PointEx nearPt2 = this.NearPoint(pt2, Direction.Top);
 
                     int node1 = this.GetNodeAt(pt1);
                     int transitNode = this.GetNodeAt(pt2);
-                    int node2 = this.GetNodeAt((Point)nearPt2);
+                    int node2 = this.GetNodeAt(nearPt2);
 
                     int[] route2 = this.graph.FindShortestPath(node1, node2);
                     int[] route = new int[route2.Length + 1];
@@ -92,24 +92,24 @@ namespace ERConstructor.ER
 
                     PointExList pts = new PointExList();
                     for (int i = 0; i < route.Length; i++)
-                        pts.Add((PointEx)this.graph.NodesList[route[i]]);
+                        pts.Add(this.graph.NodesList[route[i]]);
 
                     pts.Simplify(0, 1);
 
-                    pts.Insert(0, (PointEx)this.graph.NodesList[node1]);
+                    pts.Insert(0, this.graph.NodesList[node1]);
 
                     return pts;
                 }
                 else
                 {
                     //получим первую точку Isa
-                    PointEx p1far = NearPoint((PointEx)pt1, Direction.Bottom);
+                    PointEx p1far = NearPoint(pt1, Direction.Bottom);
                     //получим вторую точку Isa
                     PointEx p1farfar = NearPoint(p1far, Direction.Bottom);
 
                     int node1 = this.GetNodeAt(pt1);
-                    int node1far = this.GetNodeAt((Point)p1far);
-                    int node1farfar = this.GetNodeAt((Point)p1farfar);
+                    int node1far = this.GetNodeAt(p1far);
+                    int node1farfar = this.GetNodeAt(p1farfar);
                     int node2 = this.GetNodeAt(pt2);
 
                     int[] route = this.graph.FindShortestPath(node1farfar, node2);
@@ -117,13 +117,13 @@ namespace ERConstructor.ER
                     //insert routing path from graph
                     PointExList pts = new PointExList();
                     for (int i = 0; i < route.Length; i++)
-                        pts.Add((PointEx)this.graph.NodesList[route[i]]);
+                        pts.Add(this.graph.NodesList[route[i]]);
 
-                    pts.Insert(0, (PointEx)this.graph.NodesList[node1far]);
+                    pts.Insert(0, this.graph.NodesList[node1far]);
                     pts.Simplify(0, 1);
 
 
-                    pts.Insert(0, (PointEx)this.graph.NodesList[node1]);
+                    pts.Insert(0, this.graph.NodesList[node1]);
                     return pts;
                 }
             }
@@ -194,11 +194,11 @@ namespace ERConstructor.ER
 
             PointExList pts = new PointExList();
             for (int i = 0; i < route.Length; i++)
-                pts.Add((PointEx)this.graph.NodesList[route[i]]);
+                pts.Add(this.graph.NodesList[route[i]]);
 
             pts.Simplify(0, 1);
 
-            pts.Insert(0, (PointEx)this.graph.NodesList[idx1]);
+            pts.Insert(0, this.graph.NodesList[idx1]);
             
             return pts;
         }
@@ -260,7 +260,7 @@ namespace ERConstructor.ER
             foreach (EREntityLogic entity in this.diagram.EntityList)
             {
                 tmpRect = entity.Geometry.GetElementRect(g, Geometry.ElementPart.Frame);
-                tmpRect.Offset((System.Drawing.Point)entity.Geometry.Position);
+                tmpRect.Offset(entity.Geometry.Position);
                 
                 rects.Add(tmpRect);
             }
@@ -388,7 +388,7 @@ namespace ERConstructor.ER
             foreach (EREntityLogic entity in this.diagram.EntityList)
             {
                 Rectangle rectf = entity.Geometry.GetElementRect(g, Geometry.ElementPart.Client);
-                rectf.Offset((System.Drawing.Point)entity.Geometry.Position);
+                rectf.Offset(entity.Geometry.Position);
 
                 Point pt = entity.Geometry.GetMiddlePoint(g);
 

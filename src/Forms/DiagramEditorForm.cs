@@ -25,8 +25,8 @@ namespace ERConstructor.Forms
 
             this.cbNotation.SelectedIndex = (int)diagram.Notation;
             this.tbComment.Text = diagram.Comment;
-            this.txtDiagramWidth.Value = (decimal)diagram.Geometry.DiagramSize.X;
-            this.txtDiagramHeight.Value = (decimal)diagram.Geometry.DiagramSize.Y;
+            this.txtDiagramWidth.Value = diagram.Geometry.DiagramSize.X;
+            this.txtDiagramHeight.Value = diagram.Geometry.DiagramSize.Y;
             
             updatingLevel--;
         }

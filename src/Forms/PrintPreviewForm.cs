@@ -118,7 +118,7 @@ namespace ERConstructor.Forms
 			};
 			foreach (ComponentFactory.Krypton.Toolkit.KryptonCheckButton lCB in lCBs)
 			{
-				if ((object)lCB != sender) {
+				if (lCB != sender) {
 					lCB.Checked = false;
 				}
 			}

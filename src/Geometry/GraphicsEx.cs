@@ -40,7 +40,7 @@ namespace ERConstructor.Geometry
 
         public static void DrawDiscriminatorIE(Graphics g, ColorEx ForeColor, Rectangle entityRectArc, int width)
         {
-            Pen generalization = new Pen((Color)ForeColor, width);
+            Pen generalization = new Pen(ForeColor, width);
             g.DrawArc(generalization, entityRectArc, 0, -180);
             g.DrawLine(generalization, entityRectArc.X, entityRectArc.Y + entityRectArc.Height / 2, entityRectArc.X + entityRectArc.Width, entityRectArc.Y + entityRectArc.Height / 2);
             generalization.Dispose();
@@ -48,7 +48,7 @@ namespace ERConstructor.Geometry
 
         public static void DrawDiscriminatorIDEF1X(Graphics g, ColorEx ForeColor, Rectangle entityRect, Rectangle entityRectCircle, int width)
         {
-            Pen generalization = new Pen((Color)ForeColor, width);
+            Pen generalization = new Pen(ForeColor, width);
             g.DrawEllipse(generalization, entityRectCircle);
             g.DrawLine(generalization, entityRect.X, entityRect.Y + entityRect.Height, entityRect.X + entityRect.Width, entityRect.Y + entityRect.Height);
             generalization.Dispose();

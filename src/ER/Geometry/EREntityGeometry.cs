@@ -291,13 +291,13 @@ namespace ERConstructor.ER.Geometry
                         if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                         {
                             frame = new Rectangle(x, y, 50, 30);
-                            caption = new Rectangle(x + 25 - (int)(frame.Height / 2 / 5 * 4), y,
-                                (int)(frame.Height / 5 * 4), (int)(frame.Height / 5 * 4));
+                            caption = new Rectangle(x + 25 - frame.Height / 2 / 5 * 4, y,
+                                frame.Height / 5 * 4, frame.Height / 5 * 4);
                         }
                         else // If category hierarchy is exclusive
                         {
                             frame = new Rectangle(x, y, 50, 24);
-                            caption = new Rectangle(x + 25 - (int)(frame.Height / 2), y,
+                            caption = new Rectangle(x + 25 - frame.Height / 2, y,
                                 frame.Height, frame.Height);
                         }
                         if (BackColor != Color.Empty)
@@ -322,8 +322,8 @@ namespace ERConstructor.ER.Geometry
                                 // Draw Line for Inclusive Category Hierarchy
                                 if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                                 {
-                                    g.DrawLine(shadowPen, shadowFrame.X, shadowFrame.Y + (int)(shadowFrame.Height / 5 * 4),
-                                            shadowFrame.X + shadowFrame.Width, shadowFrame.Y + (int)(shadowFrame.Height / 5 * 4));
+                                    g.DrawLine(shadowPen, shadowFrame.X, shadowFrame.Y + shadowFrame.Height / 5 * 4,
+                                            shadowFrame.X + shadowFrame.Width, shadowFrame.Y + shadowFrame.Height / 5 * 4);
                                 }
                                 shadowPen.Dispose();
                             }
@@ -339,8 +339,8 @@ namespace ERConstructor.ER.Geometry
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                             {
                                 Pen linePen = new Pen(ForeColor, 1);
-                                g.DrawLine(linePen, frame.X, frame.Y + (int)(frame.Height / 5 * 4),
-                                                frame.X + frame.Width, frame.Y + (int)(frame.Height / 5 * 4));
+                                g.DrawLine(linePen, frame.X, frame.Y + frame.Height / 5 * 4,
+                                                frame.X + frame.Width, frame.Y + frame.Height / 5 * 4);
                                 linePen.Dispose();
                             }
                         }
@@ -351,8 +351,8 @@ namespace ERConstructor.ER.Geometry
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                             {
                                 Pen selectedPen = new Pen(Color.FromArgb(80, 0, 0, 0), 3);
-                                g.DrawLine(selectedPen, frame.X, frame.Y + (int)(frame.Height / 5 * 4),
-                                                                        frame.X + frame.Width, frame.Y + (int)(frame.Height / 5 * 4));
+                                g.DrawLine(selectedPen, frame.X, frame.Y + frame.Height / 5 * 4,
+                                                                        frame.X + frame.Width, frame.Y + frame.Height / 5 * 4);
                                 selectedPen.Dispose();
                             }
                         }

@@ -127,8 +127,8 @@ namespace ERConstructor.ER.Logic
 				int index = 0;
 				while (index < relationships.Count)
 				{
-					if ((object)relationships[index].ParentEntity == (object)DiscriminatorEntity
-						|| (object)relationships[index].ChildEntity == (object)DiscriminatorEntity)
+					if (relationships[index].ParentEntity == DiscriminatorEntity
+						|| relationships[index].ChildEntity == DiscriminatorEntity)
 					{
 						relationships.RemoveAt(index);
 					}
