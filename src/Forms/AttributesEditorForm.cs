@@ -562,8 +562,7 @@ namespace ERConstructor.Forms {
 			this.btnRemoveAttribute.Enabled = ( lbAttributes.SelectedIndex != -1 );
 			if(CurrentAttribute != null){
 				if ( CurrentAttribute.IsPrimaryKey & CurrentAttribute.IsForeignKey){
-					ERRelationshipsList PKList = new ERRelationshipsList();
-					PKList = CurrentAttribute.ParentEntity.GetParentRelations();		
+					ERRelationshipsList PKList = CurrentAttribute.ParentEntity.GetParentRelations();		
 					foreach(ERRelationshipLogic rel in PKList){
 						if(rel.GetAttrPK(CurrentAttribute.ID) != null & rel.IsDiscriminatorRelationship()){
 							cbPrimaryKey.Enabled = false;
@@ -683,8 +682,7 @@ namespace ERConstructor.Forms {
 				CurrentAttribute.MigrateFKOnCreatPK();
 			} else {
 				CurrentAttribute.RemigrateFKOnDeletePK();
-				ERRelationshipsList PKList = new ERRelationshipsList();
-				PKList = CurrentAttribute.ParentEntity.GetParentRelations();		
+				ERRelationshipsList PKList = CurrentAttribute.ParentEntity.GetParentRelations();		
 				foreach(ERRelationshipLogic rel in PKList){
 					if(rel.GetAttrPK(CurrentAttribute.ID) != null & rel.IsIdentifying){
 						rel.IsIdentifying = false;

@@ -217,9 +217,8 @@ namespace ERConstructor.Forms
             if (updateCount > 0) return;
             if (rbIdentifying.Checked)
             {
-                ERAttributesList pkParentAttrList = new ERAttributesList();
-                pkParentAttrList = relationship.ParentEntity.SliceAttributeList(true); // получили полный список родительских ключей
-                ERAttributeLogic attrFind = new ERAttributeLogic();
+                ERAttributesList pkParentAttrList = relationship.ParentEntity.SliceAttributeList(true); // получили полный список родительских ключей
+                ERAttributeLogic attrFind;
                 foreach (ERAttributeLogic attr in pkParentAttrList)
                 {
                     attrFind = relationship.GetAttrFK(attr.ID); //ищем ключи дочернего уровня соответствующие родительским
@@ -237,9 +236,8 @@ namespace ERConstructor.Forms
             if (updateCount > 0) return;
             if (rbNonIdentifying.Checked)
             {
-                ERAttributesList pkParentAttrList = new ERAttributesList();
-                pkParentAttrList = relationship.ParentEntity.SliceAttributeList(true); // получили полный список родительских ключей
-                ERAttributeLogic attrFind = new ERAttributeLogic();
+                ERAttributesList pkParentAttrList = relationship.ParentEntity.SliceAttributeList(true); // получили полный список родительских ключей
+                ERAttributeLogic attrFind;
                 foreach (ERAttributeLogic attr in pkParentAttrList)
                 {
                     attrFind = relationship.GetAttrFK(attr.ID); //ищем ключи дочернего уровня соответствующие родительским

@@ -231,9 +231,7 @@ namespace ERConstructor.ER.Geometry
 
         public int GetFirstVisibleNodeIndex(Graphics g)
         {
-            Rectangle parentVisibleEntRect = new Rectangle();
-            
-            parentVisibleEntRect = Logic.ParentEntity.Geometry.GetElementRect(g, ElementPart.Client);
+            Rectangle parentVisibleEntRect = Logic.ParentEntity.Geometry.GetElementRect(g, ElementPart.Client);
             parentVisibleEntRect.Offset(Logic.ParentEntity.Geometry.Position);
             parentVisibleEntRect.Inflate(-1, -1);
 
@@ -250,7 +248,7 @@ namespace ERConstructor.ER.Geometry
 
         public int GetLastVisibleNodeIndex(Graphics g)
         {
-            Rectangle ChildVisibleEntRect = new Rectangle();
+            Rectangle ChildVisibleEntRect;
             
             if (Logic.ChildEntity.Logical.Name != "")
             {
@@ -427,8 +425,7 @@ namespace ERConstructor.ER.Geometry
                     selectedPen.Dispose();
                 }
 
-                PointEx verbPhrasePosition = new PointEx(0, 0);
-                verbPhrasePosition = PositionVerbPhrase(Visiblenodes);
+                PointEx verbPhrasePosition = PositionVerbPhrase(Visiblenodes);
 
                 SolidBrush drawBrushP = new SolidBrush(FontColor);
                 if (Logic.VerbPhraseParentToChild!="" & Logic.VerbPhraseChildToParent!="")

@@ -101,10 +101,9 @@ namespace ERConstructor.ER.Logic
             }
             ERRelationshipsList rls = new ERRelationshipsList();
             this.ParentEntity.CollectChildRelationship(ref rls);
-            ERAttributeLogic BAttr = new ERAttributeLogic();
-            BAttr = this;
+            ERAttributeLogic BAttr = this;
             BAttr.ParentEntity.IDCurrentKey = BAttr.ID;
-            ERAttributeLogic attr = new ERAttributeLogic();
+            ERAttributeLogic attr;
             List<string> used = new List<string>();
             used.Add(BAttr.ParentEntity.ID);
             foreach (ERRelationshipLogic rl in rls)
@@ -148,8 +147,7 @@ namespace ERConstructor.ER.Logic
         {
             ERRelationshipsList rls = new ERRelationshipsList();
             this.ParentEntity.CollectChildRelationship(ref rls);
-            ERAttributeLogic BAttr = new ERAttributeLogic();
-            BAttr = this;
+            ERAttributeLogic BAttr = this;
             this.ParentEntity.IDCurrentKey = BAttr.ID;
             string idOldKey = "";
             pkFk assos;
@@ -178,10 +176,9 @@ namespace ERConstructor.ER.Logic
         {
             ERRelationshipsList rls = new ERRelationshipsList();
             this.ParentEntity.CollectChildRelationship(ref rls);
-            string idOldKey = "";
-            idOldKey = this.ID;
+            string idOldKey = this.ID;
             this.ParentEntity.IDCurrentKey = idOldKey;
-            ERAttributeLogic attr = new ERAttributeLogic();
+            ERAttributeLogic attr;
             List<string> used = new List<string>();
             used.Add(this.ParentEntity.ID);
             foreach (ERRelationshipLogic rl in rls)
@@ -213,13 +210,11 @@ namespace ERConstructor.ER.Logic
 
         public void MigrateName(string usedName, bool isLogical)
         {
-            bool t = true;
             ERRelationshipsList rls = new ERRelationshipsList();
             this.ParentEntity.CollectChildRelationship(ref rls);
-            string idOldKey = "";
-            idOldKey = this.ID;
+            string idOldKey = this.ID;
             this.ParentEntity.IDCurrentKey = idOldKey;
-            ERAttributeLogic attr = new ERAttributeLogic();
+            ERAttributeLogic attr;
             List<string> used1 = new List<string>();
             used1.Add(this.ParentEntity.ID);
             List<string> used2 = new List<string>();
@@ -228,8 +223,7 @@ namespace ERConstructor.ER.Logic
             {
                 idOldKey = rl.ParentEntity.IDCurrentKey;
                 attr = rl.GetAttrFK(idOldKey);
-                bool log = isLogical;
-                if (!log)//Otherwise physical
+                if (!isLogical)//Otherwise physical
                 {
                     foreach (string eng in this.Physical.Keys)
                     {
@@ -244,7 +238,7 @@ namespace ERConstructor.ER.Logic
                         catch { }
                     }
                 }
-                else if (log == t)//Or logical
+                else if (isLogical)//Or logical
                 {
                     if (this.Logical.Name != usedName)
                     {

@@ -157,14 +157,11 @@ namespace ERConstructor.ER.Logic
 		//del migrate attribute
 		public void DeleteMigrateAttribute()
 		{
-			ERAttributesList parentEntAttrKeys = new ERAttributesList();
-
-			parentEntAttrKeys = ParentEntity.SliceAttributeList(true);
+			ERAttributesList parentEntAttrKeys = ParentEntity.SliceAttributeList(true);
 
 			foreach(ERAttributeLogic keyAttr in parentEntAttrKeys)
 			{
-				ERAttributeLogic fKofkeyAttr = new ERAttributeLogic();
-				fKofkeyAttr = GetAttrFK(keyAttr.ID);
+				ERAttributeLogic fKofkeyAttr = GetAttrFK(keyAttr.ID);
 				if (fKofkeyAttr != null)
 				{
 					ChildEntity.IDCurrentKey = fKofkeyAttr.ID;
@@ -176,9 +173,7 @@ namespace ERConstructor.ER.Logic
 
 		public void MigrateFKOnCreatRelationship()
 		{
-			ERAttributesList parentEntAttrKeys = new ERAttributesList();
-
-			parentEntAttrKeys = ParentEntity.SliceAttributeList(true);
+			ERAttributesList parentEntAttrKeys = ParentEntity.SliceAttributeList(true);
 
 			foreach(ERAttributeLogic keyAttr in parentEntAttrKeys)
 			{

@@ -139,8 +139,7 @@ namespace ERConstructor.Exporters.SQL {
                     childEntityName = AccessUtils.GetSafeName (rel1.ChildEntity.Physical ["Access"].Name);
                     parentEntityName = AccessUtils.GetSafeName (rel2.ParentEntity.Physical ["Access"].Name);
                     fkName1 = AccessUtils.GetSafeName (rel1.ChildEntity.Physical ["Access"].Name + "_" + rel2.ParentEntity.Physical ["Access"].Name + "_FK_Rule");
-                    ERAttributesList attrFK1 = new ERAttributesList ();
-                    attrFK1 = rel2.ParentEntity.SliceAttributeList (true);
+                    ERAttributesList attrFK1 = rel2.ParentEntity.SliceAttributeList (true);
                     foreach (ERAttributeLogic attr in attrFK1) {
                         fk1.Add (AccessUtils.GetSafeName (rel1.GetAttrFK (rel2.GetAttrFK (attr.ID).ID).Physical ["Access"].Name));
                     }

@@ -8,13 +8,13 @@ namespace ERConstructor.ER.Logic.Layers.Physical.Domain
         [XmlAttribute("datatype")]
         public string Datatype = "";
         [XmlAttribute("datatypeParam1")]
-        public int DatatypeParam1 = new int();
+        public int DatatypeParam1 = 0;
         [XmlAttribute("datatypeParam2")]
-        public int DatatypeParam2 = new int();
+        public int DatatypeParam2 = 0;
         [XmlAttribute("defaultValue")]
         public string DefaultValue = "";
         [XmlAttribute("hasDefaultValue")]
-        public bool HasDefaultValue = new bool();
+        public bool HasDefaultValue = false;
         [XmlAttribute("constarintConditions")]
         public string ConstraintConditions = "";
 
