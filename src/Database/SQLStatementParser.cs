@@ -38,8 +38,8 @@ namespace ERConstructor.Database {
                     }
                     line = line.TrimEnd (SPACES);
                     bool isBlankLine = (line.TrimStart (SPACES).Length == 0);
-                    bool isSlashStarComment = line.TrimStart (SPACES).StartsWith ("--");
-                    if (!isSlashStarComment) {
+                    bool isLineComment = line.TrimStart (SPACES).StartsWith ("--");
+                    if (!isLineComment) {
                         if (inStatement || !isBlankLine) {
                             if (!inStatement) {
                                 startLine = lineIndex;

@@ -266,25 +266,25 @@ namespace ERConstructor.ER
             }
 
             //bounding
-            int gridSize = 24;
+            int borderOffset = 24;
             Point minPoint = new Point(UInt16.MaxValue, UInt16.MaxValue);
             Point maxPoint = new Point(-UInt16.MaxValue, -UInt16.MaxValue);
             foreach (Rectangle elementRect in rects)
             {
-                minPoint.X = Math.Min(minPoint.X, elementRect.Left - gridSize);
-                minPoint.Y = Math.Min(minPoint.Y, elementRect.Top - gridSize);
-                maxPoint.X = Math.Max(maxPoint.X, elementRect.Right + gridSize);
-                maxPoint.Y = Math.Max(maxPoint.Y, elementRect.Bottom + gridSize);
+                minPoint.X = Math.Min(minPoint.X, elementRect.Left - borderOffset);
+                minPoint.Y = Math.Min(minPoint.Y, elementRect.Top - borderOffset);
+                maxPoint.X = Math.Max(maxPoint.X, elementRect.Right + borderOffset);
+                maxPoint.Y = Math.Max(maxPoint.Y, elementRect.Bottom + borderOffset);
             }
             maxPoint.X += 1;
 
             Size boundSize = new Size(maxPoint.X - minPoint.X, maxPoint.Y - minPoint.Y);
 
             int gap = 12;
-            rects.Add(new Rectangle(minPoint.X - gridSize - gap, minPoint.Y - gridSize - gap, gap, boundSize.Height + gridSize * 3));
-            rects.Add(new Rectangle(minPoint.X - gridSize - gap, minPoint.Y - gridSize - gap, boundSize.Width + gridSize * 3, gap));
-            rects.Add(new Rectangle(maxPoint.X + gridSize, minPoint.Y - gridSize - gap, gap, boundSize.Height + gridSize * 3));
-            rects.Add(new Rectangle(minPoint.X - gridSize - gap, maxPoint.Y + gridSize, boundSize.Width + gridSize * 3, gap));
+            rects.Add(new Rectangle(minPoint.X - borderOffset - gap, minPoint.Y - borderOffset - gap, gap, boundSize.Height + borderOffset * 3));
+            rects.Add(new Rectangle(minPoint.X - borderOffset - gap, minPoint.Y - borderOffset - gap, boundSize.Width + borderOffset * 3, gap));
+            rects.Add(new Rectangle(maxPoint.X + borderOffset, minPoint.Y - borderOffset - gap, gap, boundSize.Height + borderOffset * 3));
+            rects.Add(new Rectangle(minPoint.X - borderOffset - gap, maxPoint.Y + borderOffset, boundSize.Width + borderOffset * 3, gap));
             
             return rects;
         }

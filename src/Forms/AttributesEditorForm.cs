@@ -20,9 +20,9 @@ namespace ERConstructor.Forms {
 		private ComponentFactory.Krypton.Toolkit.KryptonLabel labUsedDomain;
 		private ComponentFactory.Krypton.Toolkit.KryptonButton btnRemoveAttribute;
 		private ComponentFactory.Krypton.Toolkit.KryptonButton btnAddAttribute;
-		private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beAppearance;
+		private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beLevel;
 		private ComponentFactory.Krypton.Toolkit.KryptonComboBox cbLevel;
-		private ComponentFactory.Krypton.Toolkit.KryptonLabel labTheme;
+		private ComponentFactory.Krypton.Toolkit.KryptonLabel labLevel;
 		private ComponentFactory.Krypton.Toolkit.KryptonLabel labAttribute;
 		private ComponentFactory.Krypton.Toolkit.KryptonListBox lbAttributes;
 		private ComponentFactory.Krypton.Toolkit.KryptonButton btnClose;
@@ -62,9 +62,9 @@ namespace ERConstructor.Forms {
 			this.labUsedDomain = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.btnRemoveAttribute = new ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.btnAddAttribute = new ComponentFactory.Krypton.Toolkit.KryptonButton();
-			this.beAppearance = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+			this.beLevel = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
 			this.cbLevel = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
-			this.labTheme = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+			this.labLevel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.labAttribute = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.lbAttributes = new ComponentFactory.Krypton.Toolkit.KryptonListBox();
 			this.btnClose = new ComponentFactory.Krypton.Toolkit.KryptonButton();
@@ -179,16 +179,16 @@ namespace ERConstructor.Forms {
 			this.btnAddAttribute.Values.Text = "&Добавить";
 			this.btnAddAttribute.Click += new System.EventHandler(this.btnAddAttribute_Click);
 			// 
-			// beAppearance
+			// beLevel
 			// 
-			this.beAppearance.AutoSize = false;
-			this.beAppearance.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
-			this.beAppearance.Location = new System.Drawing.Point(190, 41);
-			this.beAppearance.Name = "beAppearance";
-			this.beAppearance.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-			this.beAppearance.Size = new System.Drawing.Size(284, 1);
-			this.beAppearance.TabIndex = 8;
-			this.beAppearance.Text = "kryptonBorderEdge2";
+			this.beLevel.AutoSize = false;
+			this.beLevel.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
+			this.beLevel.Location = new System.Drawing.Point(190, 41);
+			this.beLevel.Name = "beLevel";
+			this.beLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.beLevel.Size = new System.Drawing.Size(284, 1);
+			this.beLevel.TabIndex = 8;
+			this.beLevel.Text = "kryptonBorderEdge2";
 			// 
 			// cbLevel
 			// 
@@ -205,19 +205,19 @@ namespace ERConstructor.Forms {
 			this.cbLevel.TabIndex = 7;
 			this.cbLevel.SelectedValueChanged += new System.EventHandler(this.cbLevel_SelectedValueChanged);
 			// 
-			// labTheme
+			// labLevel
 			// 
-			this.labTheme.AutoSize = false;
-			this.labTheme.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
-			this.labTheme.Location = new System.Drawing.Point(185, 10);
-			this.labTheme.Name = "labTheme";
-			this.labTheme.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-			this.labTheme.Size = new System.Drawing.Size(153, 21);
-			this.labTheme.TabIndex = 6;
-			this.labTheme.Text = "Редактируемый уровень:";
-			this.labTheme.Values.ExtraText = "";
-			this.labTheme.Values.Image = null;
-			this.labTheme.Values.Text = "Редактируемый уровень:";
+			this.labLevel.AutoSize = false;
+			this.labLevel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
+			this.labLevel.Location = new System.Drawing.Point(185, 10);
+			this.labLevel.Name = "labLevel";
+			this.labLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.labLevel.Size = new System.Drawing.Size(153, 21);
+			this.labLevel.TabIndex = 6;
+			this.labLevel.Text = "Редактируемый уровень:";
+			this.labLevel.Values.ExtraText = "";
+			this.labLevel.Values.Image = null;
+			this.labLevel.Values.Text = "Редактируемый уровень:";
 			// 
 			// labAttribute
 			// 
@@ -369,9 +369,9 @@ namespace ERConstructor.Forms {
 			this.Controls.Add(this.labUsedDomain);
 			this.Controls.Add(this.btnRemoveAttribute);
 			this.Controls.Add(this.btnAddAttribute);
-			this.Controls.Add(this.beAppearance);
+			this.Controls.Add(this.beLevel);
 			this.Controls.Add(this.cbLevel);
-			this.Controls.Add(this.labTheme);
+			this.Controls.Add(this.labLevel);
 			this.Controls.Add(this.labAttribute);
 			this.Controls.Add(this.lbAttributes);
 			this.Controls.Add(this.btnClose);

@@ -17,8 +17,8 @@ namespace ERConstructor.Forms
         {
             this.beMainParams = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             this.labMainParams = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.kryptonBorderEdge1 = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
-            this.kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.beAdvancedParams = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.labAdvancedParams = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.labDoEncryptDb = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.cbDoEncryptDb = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.labPassword = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -65,30 +65,30 @@ namespace ERConstructor.Forms
             this.labMainParams.Values.Image = null;
             this.labMainParams.Values.Text = "Основные параметры:";
             // 
-            // kryptonBorderEdge1
+            // beAdvancedParams
             // 
-            this.kryptonBorderEdge1.AutoSize = false;
-            this.kryptonBorderEdge1.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlGroupBox;
-            this.kryptonBorderEdge1.Location = new System.Drawing.Point(193, 144);
-            this.kryptonBorderEdge1.Name = "kryptonBorderEdge1";
-            this.kryptonBorderEdge1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonBorderEdge1.Size = new System.Drawing.Size(206, 1);
-            this.kryptonBorderEdge1.TabIndex = 12;
-            this.kryptonBorderEdge1.Text = "kryptonBorderEdge1";
+            this.beAdvancedParams.AutoSize = false;
+            this.beAdvancedParams.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlGroupBox;
+            this.beAdvancedParams.Location = new System.Drawing.Point(193, 144);
+            this.beAdvancedParams.Name = "beAdvancedParams";
+            this.beAdvancedParams.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.beAdvancedParams.Size = new System.Drawing.Size(206, 1);
+            this.beAdvancedParams.TabIndex = 12;
+            this.beAdvancedParams.Text = "kryptonBorderEdge1";
             // 
-            // kryptonLabel1
+            // labAdvancedParams
             // 
-            this.kryptonLabel1.AutoSize = false;
-            this.kryptonLabel1.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.BoldPanel;
-            this.kryptonLabel1.Location = new System.Drawing.Point(7, 131);
-            this.kryptonLabel1.Name = "kryptonLabel1";
-            this.kryptonLabel1.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.kryptonLabel1.Size = new System.Drawing.Size(193, 26);
-            this.kryptonLabel1.TabIndex = 11;
-            this.kryptonLabel1.Text = "Дополнительные параметры:";
-            this.kryptonLabel1.Values.ExtraText = "";
-            this.kryptonLabel1.Values.Image = null;
-            this.kryptonLabel1.Values.Text = "Дополнительные параметры:";
+            this.labAdvancedParams.AutoSize = false;
+            this.labAdvancedParams.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.BoldPanel;
+            this.labAdvancedParams.Location = new System.Drawing.Point(7, 131);
+            this.labAdvancedParams.Name = "labAdvancedParams";
+            this.labAdvancedParams.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.labAdvancedParams.Size = new System.Drawing.Size(193, 26);
+            this.labAdvancedParams.TabIndex = 11;
+            this.labAdvancedParams.Text = "Дополнительные параметры:";
+            this.labAdvancedParams.Values.ExtraText = "";
+            this.labAdvancedParams.Values.Image = null;
+            this.labAdvancedParams.Values.Text = "Дополнительные параметры:";
             // 
             // labDoEncryptDb
             // 
@@ -382,7 +382,7 @@ namespace ERConstructor.Forms
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.beMainParams);
             this.Controls.Add(this.labMainParams);
-            this.Controls.Add(this.kryptonBorderEdge1);
+            this.Controls.Add(this.beAdvancedParams);
             this.Controls.Add(this.labDoEncryptDb);
             this.Controls.Add(this.labPassword);
             this.Controls.Add(this.labDbPath);
@@ -397,7 +397,7 @@ namespace ERConstructor.Forms
             this.Controls.Add(this.labDbVersion);
             this.Controls.Add(this.labDbType);
             this.Controls.Add(this.cmbDbVersion);
-            this.Controls.Add(this.kryptonLabel1);
+            this.Controls.Add(this.labAdvancedParams);
             this.Controls.Add(this.labDbFileNameExt);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -415,8 +415,8 @@ namespace ERConstructor.Forms
 
         private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beMainParams;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labMainParams;
-        private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge kryptonBorderEdge1;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel1;
+        private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beAdvancedParams;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel labAdvancedParams;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labDoEncryptDb;
         private ComponentFactory.Krypton.Toolkit.KryptonCheckBox cbDoEncryptDb;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel labPassword;

@@ -24,8 +24,8 @@ namespace ERConstructor.Forms
         private Components.WatermarkedKryptonRichTextBox tbDefault;
         private KryptonLabel labDomain;
         private KryptonComboBox cbLevel;
-        private KryptonLabel labTheme;
-        private KryptonBorderEdge beAppearance;
+        private KryptonLabel labLevel;
+        private KryptonBorderEdge beLevel;
         private KryptonMaskedTextBox tbDatatypeParam1;
         private KryptonMaskedTextBox tbDatatypeParam2;
         private KryptonComboBox cbDatatype;
@@ -70,8 +70,8 @@ namespace ERConstructor.Forms
             this.lbDomains = new ComponentFactory.Krypton.Toolkit.KryptonListBox();
             this.labDomain = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.cbLevel = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
-            this.labTheme = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.beAppearance = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.labLevel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.beLevel = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             this.tbDatatypeParam1 = new ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox();
             this.tbDatatypeParam2 = new ComponentFactory.Krypton.Toolkit.KryptonMaskedTextBox();
             this.cbDatatype = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
@@ -154,30 +154,30 @@ namespace ERConstructor.Forms
             this.cbLevel.TabIndex = 5;
             this.cbLevel.SelectedValueChanged += new System.EventHandler(this.cbLevel_SelectedValueChanged);
             // 
-            // labTheme
+            // labLevel
             // 
-            this.labTheme.AutoSize = false;
-            this.labTheme.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
-            this.labTheme.Location = new System.Drawing.Point(186, 10);
-            this.labTheme.Name = "labTheme";
-            this.labTheme.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.labTheme.Size = new System.Drawing.Size(153, 21);
-            this.labTheme.TabIndex = 4;
-            this.labTheme.Text = "Редактируемый уровень:";
-            this.labTheme.Values.ExtraText = "";
-            this.labTheme.Values.Image = null;
-            this.labTheme.Values.Text = "Редактируемый уровень:";
+            this.labLevel.AutoSize = false;
+            this.labLevel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
+            this.labLevel.Location = new System.Drawing.Point(186, 10);
+            this.labLevel.Name = "labLevel";
+            this.labLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.labLevel.Size = new System.Drawing.Size(153, 21);
+            this.labLevel.TabIndex = 4;
+            this.labLevel.Text = "Редактируемый уровень:";
+            this.labLevel.Values.ExtraText = "";
+            this.labLevel.Values.Image = null;
+            this.labLevel.Values.Text = "Редактируемый уровень:";
             // 
-            // beAppearance
+            // beLevel
             // 
-            this.beAppearance.AutoSize = false;
-            this.beAppearance.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlStrong;
-            this.beAppearance.Location = new System.Drawing.Point(191, 43);
-            this.beAppearance.Name = "beAppearance";
-            this.beAppearance.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.beAppearance.Size = new System.Drawing.Size(284, 1);
-            this.beAppearance.TabIndex = 6;
-            this.beAppearance.Text = "kryptonBorderEdge2";
+            this.beLevel.AutoSize = false;
+            this.beLevel.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlStrong;
+            this.beLevel.Location = new System.Drawing.Point(191, 43);
+            this.beLevel.Name = "beLevel";
+            this.beLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.beLevel.Size = new System.Drawing.Size(284, 1);
+            this.beLevel.TabIndex = 6;
+            this.beLevel.Text = "kryptonBorderEdge2";
             // 
             // tbDatatypeParam1
             // 
@@ -492,9 +492,9 @@ namespace ERConstructor.Forms
             this.Controls.Add(this.cbDatatype);
             this.Controls.Add(this.tbDatatypeParam2);
             this.Controls.Add(this.tbDatatypeParam1);
-            this.Controls.Add(this.beAppearance);
+            this.Controls.Add(this.beLevel);
             this.Controls.Add(this.cbLevel);
-            this.Controls.Add(this.labTheme);
+            this.Controls.Add(this.labLevel);
             this.Controls.Add(this.labDomain);
             this.Controls.Add(this.lbDomains);
             this.Controls.Add(this.btnClose);

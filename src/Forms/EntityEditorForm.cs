@@ -26,9 +26,9 @@ namespace ERConstructor.Forms
         private KryptonTextBox tbEntityName;
         private KryptonLabel labEntityName;
         private KryptonLabel labAttributes;
-        private KryptonBorderEdge beAppearance;
+        private KryptonBorderEdge beLevel;
         private KryptonComboBox cbLevel;
-        private KryptonLabel labTheme;
+        private KryptonLabel labLevel;
         private KryptonButton btnClose;
         private KryptonTextBox tbAttributes;
         private ButtonSpecAny btnAttributes;
@@ -63,9 +63,9 @@ namespace ERConstructor.Forms
             this.tbEntityName = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.labEntityName = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.labAttributes = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.beAppearance = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+            this.beLevel = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
             this.cbLevel = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
-            this.labTheme = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.labLevel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.btnClose = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.tbAttributes = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.btnAttributes = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
@@ -138,16 +138,16 @@ namespace ERConstructor.Forms
             this.labAttributes.Values.Image = null;
             this.labAttributes.Values.Text = "Атрибуты:";
             //
-            // beAppearance
+            // beLevel
             //
-            this.beAppearance.AutoSize = false;
-            this.beAppearance.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.HeaderSecondary;
-            this.beAppearance.Location = new System.Drawing.Point(12, 41);
-            this.beAppearance.Name = "beAppearance";
-            this.beAppearance.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.beAppearance.Size = new System.Drawing.Size(284, 1);
-            this.beAppearance.TabIndex = 2;
-            this.beAppearance.Text = "kryptonBorderEdge2";
+            this.beLevel.AutoSize = false;
+            this.beLevel.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.HeaderSecondary;
+            this.beLevel.Location = new System.Drawing.Point(12, 41);
+            this.beLevel.Name = "beLevel";
+            this.beLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.beLevel.Size = new System.Drawing.Size(284, 1);
+            this.beLevel.TabIndex = 2;
+            this.beLevel.Text = "kryptonBorderEdge2";
             //
             // cbLevel
             //
@@ -164,19 +164,19 @@ namespace ERConstructor.Forms
             this.cbLevel.TabIndex = 1;
             this.cbLevel.SelectedValueChanged += new System.EventHandler(this.cbLevel_SelectedValueChanged);
             //
-            // labTheme
+            // labLevel
             //
-            this.labTheme.AutoSize = false;
-            this.labTheme.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
-            this.labTheme.Location = new System.Drawing.Point(7, 10);
-            this.labTheme.Name = "labTheme";
-            this.labTheme.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-            this.labTheme.Size = new System.Drawing.Size(153, 21);
-            this.labTheme.TabIndex = 0;
-            this.labTheme.Text = "Редактируемый уровень:";
-            this.labTheme.Values.ExtraText = "";
-            this.labTheme.Values.Image = null;
-            this.labTheme.Values.Text = "Редактируемый уровень:";
+            this.labLevel.AutoSize = false;
+            this.labLevel.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
+            this.labLevel.Location = new System.Drawing.Point(7, 10);
+            this.labLevel.Name = "labLevel";
+            this.labLevel.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+            this.labLevel.Size = new System.Drawing.Size(153, 21);
+            this.labLevel.TabIndex = 0;
+            this.labLevel.Text = "Редактируемый уровень:";
+            this.labLevel.Values.ExtraText = "";
+            this.labLevel.Values.Image = null;
+            this.labLevel.Values.Text = "Редактируемый уровень:";
             //
             // btnClose
             //
@@ -237,9 +237,9 @@ namespace ERConstructor.Forms
             this.Controls.Add(this.tbEntityName);
             this.Controls.Add(this.labEntityName);
             this.Controls.Add(this.labAttributes);
-            this.Controls.Add(this.beAppearance);
+            this.Controls.Add(this.beLevel);
             this.Controls.Add(this.cbLevel);
-            this.Controls.Add(this.labTheme);
+            this.Controls.Add(this.labLevel);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -50,8 +50,8 @@ namespace ERConstructor.Forms
 			this.cbAlignTR = new ComponentFactory.Krypton.Toolkit.KryptonCheckButton();
 			this.cbAlignMR = new ComponentFactory.Krypton.Toolkit.KryptonCheckButton();
 			this.cbAlignBR = new ComponentFactory.Krypton.Toolkit.KryptonCheckButton();
-			this.labAppearance = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-			this.beAppearance = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
+			this.labAlignment = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+			this.beAlignment = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
 			this.labScale = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.beScale = new ComponentFactory.Krypton.Toolkit.KryptonBorderEdge();
 			this.rbScale100 = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
@@ -280,29 +280,29 @@ namespace ERConstructor.Forms
 			this.cbAlignBR.Values.Text = "";
 			this.cbAlignBR.Click += new System.EventHandler(this.cbAligns_Click);
 			// 
-			// labAppearance
+			// labAlignment
 			// 
-			this.labAppearance.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.BoldPanel;
-			this.labAppearance.Location = new System.Drawing.Point(321, 72);
-			this.labAppearance.Name = "labAppearance";
-			this.labAppearance.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-			this.labAppearance.Size = new System.Drawing.Size(106, 26);
-			this.labAppearance.TabIndex = 3;
-			this.labAppearance.Text = "Выравнивание:";
-			this.labAppearance.Values.ExtraText = "";
-			this.labAppearance.Values.Image = null;
-			this.labAppearance.Values.Text = "Выравнивание:";
+			this.labAlignment.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.BoldPanel;
+			this.labAlignment.Location = new System.Drawing.Point(321, 72);
+			this.labAlignment.Name = "labAlignment";
+			this.labAlignment.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.labAlignment.Size = new System.Drawing.Size(106, 26);
+			this.labAlignment.TabIndex = 3;
+			this.labAlignment.Text = "Выравнивание:";
+			this.labAlignment.Values.ExtraText = "";
+			this.labAlignment.Values.Image = null;
+			this.labAlignment.Values.Text = "Выравнивание:";
 			// 
-			// beAppearance
+			// beAlignment
 			// 
-			this.beAppearance.AutoSize = false;
-			this.beAppearance.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.HeaderSecondary;
-			this.beAppearance.Location = new System.Drawing.Point(426, 85);
-			this.beAppearance.Name = "beAppearance";
-			this.beAppearance.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
-			this.beAppearance.Size = new System.Drawing.Size(48, 1);
-			this.beAppearance.TabIndex = 4;
-			this.beAppearance.Text = "kryptonBorderEdge2";
+			this.beAlignment.AutoSize = false;
+			this.beAlignment.BorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.HeaderSecondary;
+			this.beAlignment.Location = new System.Drawing.Point(426, 85);
+			this.beAlignment.Name = "beAlignment";
+			this.beAlignment.PaletteMode = ComponentFactory.Krypton.Toolkit.PaletteMode.Global;
+			this.beAlignment.Size = new System.Drawing.Size(48, 1);
+			this.beAlignment.TabIndex = 4;
+			this.beAlignment.Text = "kryptonBorderEdge2";
 			// 
 			// labScale
 			// 
@@ -411,9 +411,9 @@ namespace ERConstructor.Forms
 			this.Controls.Add(this.rbScale200);
 			this.Controls.Add(this.rbScale100);
 			this.Controls.Add(this.beScale);
-			this.Controls.Add(this.beAppearance);
+			this.Controls.Add(this.beAlignment);
 			this.Controls.Add(this.labScale);
-			this.Controls.Add(this.labAppearance);
+			this.Controls.Add(this.labAlignment);
 			this.Controls.Add(this.cbAlignBR);
 			this.Controls.Add(this.cbAlignBC);
 			this.Controls.Add(this.cbAlignBL);
@@ -457,8 +457,8 @@ namespace ERConstructor.Forms
 		private ComponentFactory.Krypton.Toolkit.KryptonCheckButton cbAlignTR;
 		private ComponentFactory.Krypton.Toolkit.KryptonCheckButton cbAlignMR;
 		private ComponentFactory.Krypton.Toolkit.KryptonCheckButton cbAlignBR;
-		private ComponentFactory.Krypton.Toolkit.KryptonLabel labAppearance;
-		private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beAppearance;
+		private ComponentFactory.Krypton.Toolkit.KryptonLabel labAlignment;
+		private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beAlignment;
 		private ComponentFactory.Krypton.Toolkit.KryptonLabel labScale;
 		private ComponentFactory.Krypton.Toolkit.KryptonBorderEdge beScale;
 		private ComponentFactory.Krypton.Toolkit.KryptonRadioButton rbScale100;

@@ -89,12 +89,12 @@ namespace ERConstructor.Forms
         public SqlPreviewForm(string sql)
         {
             this.InitializeComponent();
-            Font font = new Font("Courier New", 11f, FontStyle.Regular);
-            Font font2 = new Font("Courier New", 11f, FontStyle.Bold);
-            Font font3 = new Font("Courier New", 11f, FontStyle.Italic);
-            this.Disposed += delegate { font.Dispose(); font2.Dispose(); font3.Dispose(); };
+            Font regularFont = new Font("Courier New", 11f, FontStyle.Regular);
+            Font boldFont = new Font("Courier New", 11f, FontStyle.Bold);
+            Font italicFont = new Font("Courier New", 11f, FontStyle.Italic);
+            this.Disposed += delegate { regularFont.Dispose(); boldFont.Dispose(); italicFont.Dispose(); };
             this.txtScript.Dock = DockStyle.Fill;
-            this.txtScript.Font = font;
+            this.txtScript.Font = regularFont;
             this.txtScript.Language = ScintillaEditor.GetStandardLanguage("Sql");
             this.txtScript.Lexer = SciLexer.SCLEX_SQL;
             this.txtScript.Indent = 4;
@@ -104,25 +104,25 @@ namespace ERConstructor.Forms
             this.txtScript.UseDisplayLines = true;
             this.txtScript.UseFolding = true;
             this.txtScript.ReadOnly = false;
-            Color foregroundColor = Color.FromArgb(0, 46, 0, 143);
-            Color foregroundColor2 = Color.FromArgb(0, 242, 106, 0);
-            Color foregroundColor3 = Color.FromArgb(0, 199, 9, 9);
-            Color foregroundColor4 = Color.FromArgb(0, 6, 61, 128);
-            Color foregroundColor5 = Color.FromArgb(0, 9, 96, 0);
+            Color symbolColor = Color.FromArgb(0, 46, 0, 143);
+            Color stringColor = Color.FromArgb(0, 242, 106, 0);
+            Color numberColor = Color.FromArgb(0, 199, 9, 9);
+            Color keywordColor = Color.FromArgb(0, 6, 61, 128);
+            Color commentColor = Color.FromArgb(0, 9, 96, 0);
             this.txtScript.TextStyles.AddRange(new TextStyle[] {
-                new TextStyle("White space", 0, font, Color.Black, Color.White, false),
-                new TextStyle("Comment", 1, font3, foregroundColor5, Color.White, false),
-                new TextStyle("Line comment", 2, font3, foregroundColor5, Color.White, false),
-                new TextStyle("Doc comment", 3, font3, foregroundColor5, Color.White, false),
-                new TextStyle("Number", 4, font2, foregroundColor3, Color.White, false),
-                new TextStyle("Keyword", 5, font2, foregroundColor4, Color.White, false),
-                new TextStyle("Double quoted string", 6, font, foregroundColor2, Color.White, false),
-                new TextStyle("Single quoted string", 7, font, foregroundColor2, Color.White, false),
-                new TextStyle("Symbols", 8, font, foregroundColor, Color.White, false),
-                new TextStyle("Preprocessor", 9, font, foregroundColor4, Color.White, false),
-                new TextStyle("Operators", 10, font, foregroundColor4, Color.White, false),
-                new TextStyle("Identifiers", 11, font, Color.Black, Color.White, false),
-                new TextStyle("EOL where string is not closed", 12, font, Color.Red, Color.White, false)
+                new TextStyle("White space", 0, regularFont, Color.Black, Color.White, false),
+                new TextStyle("Comment", 1, italicFont, commentColor, Color.White, false),
+                new TextStyle("Line comment", 2, italicFont, commentColor, Color.White, false),
+                new TextStyle("Doc comment", 3, italicFont, commentColor, Color.White, false),
+                new TextStyle("Number", 4, boldFont, numberColor, Color.White, false),
+                new TextStyle("Keyword", 5, boldFont, keywordColor, Color.White, false),
+                new TextStyle("Double quoted string", 6, regularFont, stringColor, Color.White, false),
+                new TextStyle("Single quoted string", 7, regularFont, stringColor, Color.White, false),
+                new TextStyle("Symbols", 8, regularFont, symbolColor, Color.White, false),
+                new TextStyle("Preprocessor", 9, regularFont, keywordColor, Color.White, false),
+                new TextStyle("Operators", 10, regularFont, keywordColor, Color.White, false),
+                new TextStyle("Identifiers", 11, regularFont, Color.Black, Color.White, false),
+                new TextStyle("EOL where string is not closed", 12, regularFont, Color.Red, Color.White, false)
             });
             this.panClient.Controls.Add(this.txtScript);
         }

@@ -40,14 +40,14 @@ namespace ERConstructor.Geometry
 		{
 			if (line.Y2 != line.Y1)
 				throw new ArgumentException("Line is not horizontal!");
-			bool Y1_in = RectangleEx.RectHasPoint(rect, new Point(line.X1, line.Y1), true);
-			bool Y2_in = RectangleEx.RectHasPoint(rect, new Point(line.X2, line.Y2), true);
-			if (Y1_in)
+			bool point1Inside = RectangleEx.RectHasPoint(rect, new Point(line.X1, line.Y1), true);
+			bool point2Inside = RectangleEx.RectHasPoint(rect, new Point(line.X2, line.Y2), true);
+			if (point1Inside)
 			{
 				if (line.X2 > rect.Right) return new Point(rect.Right, line.Y2);
 				if (line.X2 < rect.Left)  return new Point(rect.Left, line.Y2);
 			}
-			if (Y2_in)
+			if (point2Inside)
 			{
 				if (line.X1 > rect.Right) return new Point(rect.Right, line.Y2);
 				if (line.X1 < rect.Left)  return new Point(rect.Left, line.Y2);
@@ -59,14 +59,14 @@ namespace ERConstructor.Geometry
 		{
 			if (line.X2 != line.X1)
 				throw new ArgumentException("Line is not vertical!");
-			bool X1_in = RectangleEx.RectHasPoint(rect, new Point(line.X1, line.Y1), true);
-			bool X2_in = RectangleEx.RectHasPoint(rect, new Point(line.X2, line.Y2), true);
-			if (X1_in)
+			bool point1Inside = RectangleEx.RectHasPoint(rect, new Point(line.X1, line.Y1), true);
+			bool point2Inside = RectangleEx.RectHasPoint(rect, new Point(line.X2, line.Y2), true);
+			if (point1Inside)
 			{
 				if (line.Y2 > rect.Bottom) return new Point(line.X2, rect.Bottom);
 				if (line.Y2 < rect.Top)    return new Point(line.X2, rect.Top);
 			}
-			if (X2_in)
+			if (point2Inside)
 			{
 				if (line.Y1 > rect.Bottom) return new Point(line.X2, rect.Bottom);
 				if (line.Y1 < rect.Top)    return new Point(line.X2, rect.Top);

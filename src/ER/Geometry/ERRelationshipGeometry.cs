@@ -56,13 +56,13 @@ namespace ERConstructor.ER.Geometry
                     ending = allowNulls ? ERRelationshipEnding.ZeroOne : ERRelationshipEnding.One;
                 }
             }
-			string cardExactlyInventory = "";
+			string cardExactlyText = "";
 			if (ending == ERRelationshipEnding.Exactly)
 			{
-				cardExactlyInventory = cardinalityExactly.ToString();
+				cardExactlyText = cardinalityExactly.ToString();
 			}
-			Size cardExactlyInventorySize = g.MeasureString(cardExactlyInventory, font).ToSize();
-			Size cardExactlyInventoryCenterSize = new Size(cardExactlyInventorySize.Width / 2, cardExactlyInventorySize.Height / 2);
+			Size cardExactlyTextSize = g.MeasureString(cardExactlyText, font).ToSize();
+			Size cardExactlyTextCenterSize = new Size(cardExactlyTextSize.Width / 2, cardExactlyTextSize.Height / 2);
             int d = size / 2;
             bool zero = ending == ERRelationshipEnding.ZeroOne || ending == ERRelationshipEnding.ZeroOneMore;
             bool one = ending == ERRelationshipEnding.OneMore || ending == ERRelationshipEnding.One || ending == ERRelationshipEnding.ZeroOne || ending == ERRelationshipEnding.ZeroOneMore;
@@ -85,7 +85,7 @@ namespace ERConstructor.ER.Geometry
                         g.DrawLine(pen, p.X, p.Y, p.X + size, p.Y);
                         g.DrawLine(pen, p.X, p.Y + d, p.X + size, p.Y);
                     }
-					g.DrawString(cardExactlyInventory, font, brush, p.X + size - cardExactlyInventoryCenterSize.Width, p.Y + d);
+					g.DrawString(cardExactlyText, font, brush, p.X + size - cardExactlyTextCenterSize.Width, p.Y + d);
                     break;
                 case Geometry.Direction.Right:
                     if (zero)
@@ -102,7 +102,7 @@ namespace ERConstructor.ER.Geometry
                         g.DrawLine(pen, p.X, p.Y, p.X - size, p.Y);
                         g.DrawLine(pen, p.X, p.Y + d, p.X - size, p.Y);
                     }
-					g.DrawString(cardExactlyInventory, font, brush, p.X - size - cardExactlyInventoryCenterSize.Width, p.Y + d);
+					g.DrawString(cardExactlyText, font, brush, p.X - size - cardExactlyTextCenterSize.Width, p.Y + d);
                     break;
                 case Geometry.Direction.Top:
                     if (zero)
@@ -119,7 +119,7 @@ namespace ERConstructor.ER.Geometry
                         g.DrawLine(pen, p.X, p.Y, p.X, p.Y + size);
                         g.DrawLine(pen, p.X + d, p.Y, p.X, p.Y + size);
                     }
-					g.DrawString(cardExactlyInventory, font, brush, p.X + d + 1, p.Y + size - cardExactlyInventoryCenterSize.Height);
+					g.DrawString(cardExactlyText, font, brush, p.X + d + 1, p.Y + size - cardExactlyTextCenterSize.Height);
                     break;
                 case Geometry.Direction.Bottom:
                     if (zero)
@@ -136,7 +136,7 @@ namespace ERConstructor.ER.Geometry
                         g.DrawLine(pen, p.X, p.Y, p.X, p.Y - size);
                         g.DrawLine(pen, p.X + d, p.Y, p.X, p.Y - size);
                     }
-					g.DrawString(cardExactlyInventory, font, brush, p.X + d + 1, p.Y - size - cardExactlyInventoryCenterSize.Height);
+					g.DrawString(cardExactlyText, font, brush, p.X + d + 1, p.Y - size - cardExactlyTextCenterSize.Height);
                     break;
             }
         }
