@@ -45,8 +45,8 @@ namespace ERConstructor.ER
 
                     System.Drawing.Point[] points = new System.Drawing.Point[3];
 
-                    points[0] = new System.Drawing.Point(point1bottom.X, point1bottom.Y + 24);
-                    points[2] = new System.Drawing.Point(point2right.X + 24, point2right.Y);
+                    points[0] = new System.Drawing.Point(point1bottom.X, point1bottom.Y + Geometry.Consts.Sizes.RELATIONSHIP_RECURSIVE_OFFSET);
+                    points[2] = new System.Drawing.Point(point2right.X + Geometry.Consts.Sizes.RELATIONSHIP_RECURSIVE_OFFSET, point2right.Y);
                     points[1] = new System.Drawing.Point(points[2].X, points[0].Y);
 
                     for (int i = 0; i < points.Length; i++)
@@ -266,7 +266,7 @@ namespace ERConstructor.ER
             }
 
             //bounding
-            int borderOffset = 24;
+            int borderOffset = Geometry.Consts.Sizes.PATH_ROUTER_BORDER_OFFSET;
             Point minPoint = new Point(UInt16.MaxValue, UInt16.MaxValue);
             Point maxPoint = new Point(-UInt16.MaxValue, -UInt16.MaxValue);
             foreach (Rectangle elementRect in rects)

@@ -80,7 +80,7 @@ namespace ERConstructor.ER.Geometry
         [XmlElement("size")]
         public PointEx DiagramSize = new PointEx(1137, 790);
         private Color gridColor = Colors.GRID_COLOR;
-        private int gridSize = 8;
+        private int gridSize = Sizes.GRID_SIZE;
         private bool showGrid = true;
 
         public ERDiagramGeometry()

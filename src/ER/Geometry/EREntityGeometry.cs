@@ -60,10 +60,10 @@ namespace ERConstructor.ER.Geometry
                         ERAttributesList attrs = Logic.SliceAttributeList(false);
                         if (attrs.Count == 0)
                         {
-                            childs_s.Height = childs_s.Height + 20;
+                            childs_s.Height = childs_s.Height + Consts.Sizes.EMPTY_ROW_HEIGHT;
                             if (pks.Count == 0)
                             {
-                                childs_s.Height = childs_s.Height + 20;
+                                childs_s.Height = childs_s.Height + Consts.Sizes.EMPTY_ROW_HEIGHT;
                             }
                         }
 
@@ -86,11 +86,11 @@ namespace ERConstructor.ER.Geometry
                             || (((Logic.ParentDiagram.Notation == ERNotation.Idef1x)
                                 & ((Logic.FindDiscriminator()).CategoryHierarchy == ERCategoryHierarchy.Inclusive))))
                         {
-                            return new Size(50, 36);
+                            return new Size(Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, 36);
                         }
                         else  // if Notation= IDEF.1x and it is exclusive category hierarchy
                         {
-                            return new Size(50, 30); 
+                            return new Size(Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, Consts.Sizes.DISCRIMINATOR_RECT_HEIGHT); 
                         }
                     case ElementPart.Caption:
                         return Size.Empty;
@@ -101,11 +101,11 @@ namespace ERConstructor.ER.Geometry
                             || (((Logic.ParentDiagram.Notation == ERNotation.Idef1x)
                                 & ((Logic.FindDiscriminator()).CategoryHierarchy == ERCategoryHierarchy.Inclusive))))
                         {
-                            return new Size(50, 36);
+                            return new Size(Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, 36);
                         }
                         else  // if Notation= IDEF.1x and it is exclusive category hierarchy
                         {
-                            return new Size(50, 30);
+                            return new Size(Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, Consts.Sizes.DISCRIMINATOR_RECT_HEIGHT);
                         }
                 }
             }
@@ -130,7 +130,7 @@ namespace ERConstructor.ER.Geometry
                     return new Point(0, - GetElementSize(g, ElementPart.Caption).Height - 3);
 
                 case ElementPart.Childs:
-                    return new Point(3, 3);
+                    return new Point(Consts.Sizes.PADDING_SIZE, Consts.Sizes.PADDING_SIZE);
             }
 
             return Point.Empty;
@@ -168,7 +168,7 @@ namespace ERConstructor.ER.Geometry
                         shadow_rect.Offset(4, 4);
                         if (isdependent)  // it is true if the entity is dependent
                         {
-                            GraphicsEx.FillRoundRect(g, shadowBackBrush, shadow_rect, 6f);
+                            GraphicsEx.FillRoundRect(g, shadowBackBrush, shadow_rect, Consts.Sizes.ROUND_RECT_CORNER_SIZE);
                         }
                         else
                         {
@@ -180,7 +180,7 @@ namespace ERConstructor.ER.Geometry
                     
                     if (isdependent)   // it is true if the entity is dependent
                     {
-                        GraphicsEx.FillRoundRect(g, b, frame, 6f);
+                        GraphicsEx.FillRoundRect(g, b, frame, Consts.Sizes.ROUND_RECT_CORNER_SIZE);
                     }
                     else
                     {
@@ -193,7 +193,7 @@ namespace ERConstructor.ER.Geometry
                     Pen p = new Pen(ForeColor, 1);
                     if (isdependent)  // it is true if the entity is dependent
                     {
-                        GraphicsEx.DrawRoundRect(g, p, frame, 6f);
+                        GraphicsEx.DrawRoundRect(g, p, frame, Consts.Sizes.ROUND_RECT_CORNER_SIZE);
                     }
                     else
                     {
@@ -208,7 +208,7 @@ namespace ERConstructor.ER.Geometry
                     }
                     catch (Exception)
                     {
-                        splitterLineY += 20;
+                        splitterLineY += Consts.Sizes.EMPTY_ROW_HEIGHT;
                     } 
                     
                     g.DrawLine(p, frame.Left, splitterLineY, frame.Right, splitterLineY);
@@ -216,10 +216,10 @@ namespace ERConstructor.ER.Geometry
                 }
                 if (Selected)
                 {
-                    Pen p = new Pen(Color.FromArgb(80, 0, 0, 0), 3);
+                    Pen p = new Pen(Consts.Colors.SHADE_COLOR_1, 3);
                     if (isdependent)  // it is true if the entity is dependent
                     {
-                        GraphicsEx.DrawRoundRect(g, p, frame, 6f);
+                        GraphicsEx.DrawRoundRect(g, p, frame, Consts.Sizes.ROUND_RECT_CORNER_SIZE);
                     }
                     else
                     {
@@ -249,8 +249,8 @@ namespace ERConstructor.ER.Geometry
                 switch (Logic.ParentDiagram.Notation)
                 {
                     case ERNotation.IE:
-                        frame = new Rectangle(x, y, 50, 30);
-                        caption = new Rectangle(x, y, 50, 60);
+                        frame = new Rectangle(x, y, Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, Consts.Sizes.DISCRIMINATOR_RECT_HEIGHT);
+                        caption = new Rectangle(x, y, Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, 60);
                         if (BackColor != Color.Empty)
                         {
                             if (drawParams.DrawShadows)
@@ -283,20 +283,20 @@ namespace ERConstructor.ER.Geometry
                         }
                         if (Selected)
                         {
-                            GraphicsEx.DrawDiscriminatorIE(g, Color.FromArgb(80, 0, 0, 0), caption, 3);
+                            GraphicsEx.DrawDiscriminatorIE(g, Consts.Colors.SHADE_COLOR_1, caption, 3);
                         }
                         break;
                     case ERNotation.Idef1x:
                         // if Notation is IDEF.1X then Draw Discriminator like solid circle
                         if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                         {
-                            frame = new Rectangle(x, y, 50, 30);
+                            frame = new Rectangle(x, y, Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, Consts.Sizes.DISCRIMINATOR_RECT_HEIGHT);
                             caption = new Rectangle(x + 25 - frame.Height / 2 / 5 * 4, y,
                                 frame.Height / 5 * 4, frame.Height / 5 * 4);
                         }
                         else // If category hierarchy is exclusive
                         {
-                            frame = new Rectangle(x, y, 50, 24);
+                            frame = new Rectangle(x, y, Consts.Sizes.DISCRIMINATOR_RECT_WIDTH, 24);
                             caption = new Rectangle(x + 25 - frame.Height / 2, y,
                                 frame.Height, frame.Height);
                         }
@@ -346,11 +346,11 @@ namespace ERConstructor.ER.Geometry
                         }
                         if (Selected)
                         {
-                            GraphicsEx.DrawDiscriminatorIDEF1X(g, Color.FromArgb(80, 0, 0, 0), frame, caption, 3);
+                            GraphicsEx.DrawDiscriminatorIDEF1X(g, Consts.Colors.SHADE_COLOR_1, frame, caption, 3);
                             // Draw Line for Inclusive Category Hierarchy
                             if (Logic.FindDiscriminator().CategoryHierarchy == ERCategoryHierarchy.Inclusive)
                             {
-                                Pen selectedPen = new Pen(Color.FromArgb(80, 0, 0, 0), 3);
+                                Pen selectedPen = new Pen(Consts.Colors.SHADE_COLOR_1, 3);
                                 g.DrawLine(selectedPen, frame.X, frame.Y + frame.Height / 5 * 4,
                                                                         frame.X + frame.Width, frame.Y + frame.Height / 5 * 4);
                                 selectedPen.Dispose();
@@ -389,7 +389,7 @@ namespace ERConstructor.ER.Geometry
             }
             if (pks.Count == 0)
             {
-                y = y + 20;
+                y = y + Consts.Sizes.EMPTY_ROW_HEIGHT;
             }
             y = y + 6;
             

@@ -400,15 +400,15 @@ namespace ERConstructor.ER.Geometry
                 switch (Logic.ParentDiagram.Notation)
                 {
                     case ERNotation.IE:
-                        DrawERRelationshipEnding(g, dotPen, brush, ElementFont, parentPoint, 12, parentDir,
+                        DrawERRelationshipEnding(g, dotPen, brush, ElementFont, parentPoint, Consts.Sizes.RELATIONSHIP_ENDING_SIZE, parentDir,
                             Logic.Cardinality, Logic.AllowNulls && !Logic.IsIdentifying, false, Logic.ExactlyCardinalityValue);
-                        DrawERRelationshipEnding(g, dotPen, brush, ElementFont, childPoint, 12, childDir,
+                        DrawERRelationshipEnding(g, dotPen, brush, ElementFont, childPoint, Consts.Sizes.RELATIONSHIP_ENDING_SIZE, childDir,
                             Logic.Cardinality, Logic.AllowNulls && !Logic.IsIdentifying, true, Logic.ExactlyCardinalityValue);
                         break;
                     case ERNotation.Idef1x:
-                        DrawIdef1xRelationshipEnding(g, dotPen, brush, ElementFont, parentPoint, 12, parentDir,
+                        DrawIdef1xRelationshipEnding(g, dotPen, brush, ElementFont, parentPoint, Consts.Sizes.RELATIONSHIP_ENDING_SIZE, parentDir,
                             Logic.Cardinality, Logic.AllowNulls && !Logic.IsIdentifying, false, Logic.ExactlyCardinalityValue);
-                        DrawIdef1xRelationshipEnding(g, dotPen, brush, ElementFont, childPoint, 12, childDir,
+                        DrawIdef1xRelationshipEnding(g, dotPen, brush, ElementFont, childPoint, Consts.Sizes.RELATIONSHIP_ENDING_SIZE, childDir,
                             Logic.Cardinality, Logic.AllowNulls && !Logic.IsIdentifying, true, Logic.ExactlyCardinalityValue);
                         break;
                 }
@@ -420,7 +420,7 @@ namespace ERConstructor.ER.Geometry
             {
                 if (Selected)
                 {
-                    Pen selectedPen = new Pen(Color.FromArgb(80, 0, 0, 0), 3.0f);
+                    Pen selectedPen = new Pen(Consts.Colors.SHADE_COLOR_1, 3.0f);
                     g.DrawLines(selectedPen, Visiblenodes);
                     selectedPen.Dispose();
                 }
