@@ -373,7 +373,7 @@ namespace ERConstructor.Forms
                     Point position = diagram.Geometry.SnapToGrid(
                         pressedEntityPosition.X + currentPoint.X - pressPoint.X,
                         pressedEntityPosition.Y + currentPoint.Y - pressPoint.Y);
-                    if (position != (Point)pressedEntity.Geometry.Position)
+                    if (position != pressedEntity.Geometry.Position)
                     {
                         pressedEntity.Geometry.Position = position;
                         using (Graphics g = panMain.CreateGraphics())
